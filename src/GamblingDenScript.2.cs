@@ -85,11 +85,11 @@ namespace IllligalGamblingDens
 
         }
         /// <summary>
-        /// Draws the pot amount P as chip props on the table, one chip every 250 ms, largest
+        /// Draws the pot amount Amount as chip props on the table, one chip every 250 ms, largest
         /// denomination first. For example, 16,560 becomes 10000, 5000, 1000, 500, 50 and 10: six
         /// chips over about 1.5 seconds. No more than 500 chips are placed per call.
         /// </summary>
-        public void RunBet(float P)
+        public void RunBet(float Amount)
         {
 
 
@@ -101,7 +101,7 @@ namespace IllligalGamblingDens
 
             // This is a float working copy that is counted down. The caller's pot value is never
             // changed here.
-            float amt = P;
+            float amt = Amount;
 
             try
             {
