@@ -121,6 +121,210 @@ namespace IllligalGamblingDens
                     }
                 }
             }
+
+            // BlackJack: sit, bet, deal, hit or stand; CalculateBlackJack settles the hand in cash.
+            if (Playing_BlackJack == false)
+            {
+                for (int i = 0; i < BlackJackTables.Count; i++)
+                {
+                    if (player.Position.DistanceTo(BlackJackTables[i]) < 1.5f)
+                    {
+                        DisplayHelpTextThisFrameNoSound("Press E to play BlackJack");
+                        if (Game.IsControlJustPressed(2, Control.Context))
+                        {
+                            Playing_BlackJack = true;
+                            CurrentTable = i;
+                            Placebet = true;
+                            Drawcards = false;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                if (Placebet == true)
+                {
+                    Show_EGQ("Deal", "Raise Bet $" + bet.ToString(), "Quit");
+                    if (Game.IsControlJustPressed(2, Control.ThrowGrenade))
+                    {
+                        if (bet + 100 <= Game.Player.Money)
+                        {
+                            bet += 100;
+                        }
+                    }
+                    if (Game.IsControlJustPressed(2, Control.Cover))
+                    {
+                        Playing_BlackJack = false;
+                        Placebet = false;
+                        DeleteTableCards();
+                    }
+                    if (Game.IsControlJustPressed(2, Control.Context))
+                    {
+                        Placebet = false;
+                        DealPlayerCard(Tables[CurrentTable], false);
+                        DealPlayerCard(Tables[CurrentTable], false);
+                        DealDealerCard(Tables[CurrentTable], false);
+                        DealDealerCard(Tables[CurrentTable], false);
+                        Drawcards = true;
+                    }
+                }
+                else if (Drawcards == true)
+                {
+                    Show_EG("Hit", "Stand");
+                    if (Game.IsControlJustPressed(2, Control.Context) && Playercards < 6)
+                    {
+                        DealPlayerCard(Tables[CurrentTable], false);
+                        // Past 21 the hand is lost at once; the dealer draws nothing more.
+                        if (PlayerCard12 + PlayerCard22 + PlayerCard32 + PlayerCard4 + PlayerCard5 + PlayerCard6 > 21)
+                        {
+                            CalculateBlackJack();
+                            DeleteTableCards();
+                            Placebet = true;
+                        }
+                    }
+                    else if (Game.IsControlJustPressed(2, Control.ThrowGrenade))
+                    {
+                        // The dealer draws to 17, with six cards at most.
+                        List<Prop> DealerExtraCards = new List<Prop>();
+                        while (DealerCard1 + DealerCard2 + DealerCard3 + DealerCard4 + DealerCard5 + DealerCard6 < 17 && DealerCards < 6)
+                        {
+                            Prop card = DealDealerCard(Tables[CurrentTable], false);
+                            if (DealerCards > 3)
+                            {
+                                DealerExtraCards.Add(card);
+                            }
+                        }
+                        CalculateBlackJack();
+                        DeleteTableCards();
+                        foreach (Prop card in DealerExtraCards)
+                        {
+                            card.Delete();
+                        }
+                        Placebet = true;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deals the player one card at a blackjack or three card poker table: its value goes into
+        /// the next free slot (PlayerCard12, PlayerCard22, PlayerCard32, PlayerCard4..6) and its
+        /// prop onto the table in front of the player (PlayerCardA..F).
+        /// </summary>
+        public Prop DealPlayerCard(Prop Table, bool Poker)
+        {
+            string card = GetRandomCardPlayer();
+            int value = 0;
+            if (Poker == true)
+            {
+                value = Set_PlayerCardPoker(card, Playercards);
+            }
+            else
+            {
+                value = Set_PlayerCard(card, Playercards);
+            }
+            Prop prop = World.CreateProp(RequestModel(card), Table.GetOffsetInWorldCoords(new Vector3(-0.25f + 0.1f * Playercards, -0.3f, GetTableHeight_Cards(CurrentTable))), new Vector3(0f, 0f, Table.Heading), false, false);
+            prop.Heading = Table.Heading;
+            prop.FreezePosition = true;
+            if (Playercards == 0)
+            {
+                PlayerCard12 = value;
+                PlayerCardA = prop;
+            }
+            if (Playercards == 1)
+            {
+                PlayerCard22 = value;
+                PlayerCardB = prop;
+            }
+            if (Playercards == 2)
+            {
+                PlayerCard32 = value;
+                PlayerCardC = prop;
+            }
+            if (Playercards == 3)
+            {
+                PlayerCard4 = value;
+                PlayerCardD = prop;
+            }
+            if (Playercards == 4)
+            {
+                PlayerCard5 = value;
+                PlayerCardE = prop;
+            }
+            if (Playercards == 5)
+            {
+                PlayerCard6 = value;
+                PlayerCardF = prop;
+            }
+            Playercards++;
+            return prop;
+        }
+
+        /// <summary>
+        /// Deals the dealer one card: its value goes into the next free slot (DealerCard1..6) and
+        /// its prop onto the dealer's side of the table (CardA..C, and past three into Props).
+        /// </summary>
+        public Prop DealDealerCard(Prop Table, bool Poker)
+        {
+            string card = GetRandomCardDealer();
+            int value = 0;
+            if (Poker == true)
+            {
+                value = Set_DealerCardPoker(card, DealerCards);
+            }
+            else
+            {
+                value = Set_DealerCard(card, DealerCards);
+            }
+            Prop prop = World.CreateProp(RequestModel(card), Table.GetOffsetInWorldCoords(new Vector3(-0.25f + 0.1f * DealerCards, 0.3f, GetTableHeight_Cards(CurrentTable))), new Vector3(0f, 0f, Table.Heading), false, false);
+            prop.Heading = Table.Heading;
+            prop.FreezePosition = true;
+            if (DealerCards == 0)
+            {
+                DealerCard1 = value;
+                CardA = prop;
+            }
+            if (DealerCards == 1)
+            {
+                DealerCard2 = value;
+                CardB = prop;
+            }
+            if (DealerCards == 2)
+            {
+                DealerCard3 = value;
+                CardC = prop;
+            }
+            if (DealerCards == 3)
+            {
+                DealerCard4 = value;
+                Props.Add(prop);
+            }
+            if (DealerCards == 4)
+            {
+                DealerCard5 = value;
+                Props.Add(prop);
+            }
+            if (DealerCards == 5)
+            {
+                DealerCard6 = value;
+                Props.Add(prop);
+            }
+            DealerCards++;
+            return prop;
+        }
+
+        /// <summary>
+        /// Takes the player's and the dealer's card props off the table after a hand.
+        /// </summary>
+        public void DeleteTableCards()
+        {
+            foreach (Prop card in new Prop[] { PlayerCardA, PlayerCardB, PlayerCardC, PlayerCardD, PlayerCardE, PlayerCardF, CardA, CardB, CardC })
+            {
+                if (card != null)
+                {
+                    card.Delete();
+                }
+            }
         }
     }
 }

@@ -289,7 +289,7 @@ namespace IllligalGamblingDens
                     Wait(1);
                 }
             }
-            else
+            // The reset runs after every outcome, so the next hand starts from empty totals.
             {
                 Wait(200);
 
