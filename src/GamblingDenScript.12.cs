@@ -122,8 +122,10 @@ namespace IllligalGamblingDens
                 }
             }
 
-            // BlackJack: sit, bet, deal, hit or stand; CalculateBlackJack settles the hand in cash.
-            if (Playing_BlackJack == false)
+            // BlackJack and 3 Card Poker: sit, bet and deal. At blackjack the player hits or stands
+            // and CalculateBlackJack settles the hand; at poker the dealer shows three cards and
+            // CalculatePoker settles it. Both settle in cash.
+            if (Playing_BlackJack == false && Playing_Poker == false)
             {
                 for (int i = 0; i < BlackJackTables.Count; i++)
                 {
@@ -133,6 +135,20 @@ namespace IllligalGamblingDens
                         if (Game.IsControlJustPressed(2, Control.Context))
                         {
                             Playing_BlackJack = true;
+                            CurrentTable = i;
+                            Placebet = true;
+                            Drawcards = false;
+                        }
+                    }
+                }
+                for (int i = 0; i < PokerTables.Count; i++)
+                {
+                    if (player.Position.DistanceTo(PokerTables[i]) < 1.5f)
+                    {
+                        DisplayHelpTextThisFrameNoSound("Press E to play 3 Card Poker");
+                        if (Game.IsControlJustPressed(2, Control.Context))
+                        {
+                            Playing_Poker = true;
                             CurrentTable = i;
                             Placebet = true;
                             Drawcards = false;
@@ -155,17 +171,40 @@ namespace IllligalGamblingDens
                     if (Game.IsControlJustPressed(2, Control.Cover))
                     {
                         Playing_BlackJack = false;
+                        Playing_Poker = false;
                         Placebet = false;
                         DeleteTableCards();
                     }
                     if (Game.IsControlJustPressed(2, Control.Context))
                     {
                         Placebet = false;
-                        DealPlayerCard(Tables[CurrentTable], false);
-                        DealPlayerCard(Tables[CurrentTable], false);
-                        DealDealerCard(Tables[CurrentTable], false);
-                        DealDealerCard(Tables[CurrentTable], false);
+                        if (Playing_BlackJack == true)
+                        {
+                            DealPlayerCard(Tables[CurrentTable], false);
+                            DealPlayerCard(Tables[CurrentTable], false);
+                            DealDealerCard(Tables[CurrentTable], false);
+                            DealDealerCard(Tables[CurrentTable], false);
+                        }
+                        if (Playing_Poker == true)
+                        {
+                            DealPlayerCard(Tables2[CurrentTable], true);
+                            DealPlayerCard(Tables2[CurrentTable], true);
+                            DealPlayerCard(Tables2[CurrentTable], true);
+                        }
                         Drawcards = true;
+                    }
+                }
+                else if (Drawcards == true && Playing_Poker == true)
+                {
+                    Show_Q("Show Dealer Cards");
+                    if (Game.IsControlJustPressed(2, Control.Cover))
+                    {
+                        DealDealerCard(Tables2[CurrentTable], true);
+                        DealDealerCard(Tables2[CurrentTable], true);
+                        DealDealerCard(Tables2[CurrentTable], true);
+                        CalculatePoker();
+                        DeleteTableCards();
+                        Placebet = true;
                     }
                 }
                 else if (Drawcards == true)
