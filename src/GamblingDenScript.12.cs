@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using GTA;
 using GTA.Math;
 using GTA.Native;
@@ -241,6 +242,113 @@ namespace IllligalGamblingDens
                         }
                         Placebet = true;
                     }
+                }
+            }
+
+            // Slot machines: sit at a cabinet, bet one to five MinStartBet, spin three reels; the
+            // prize from the machine's table is paid in chips.
+            if (Playing_SlotMachine == false)
+            {
+                foreach (SlotsClass S in SlotLocH)
+                {
+                    if (player.Position.DistanceTo(S.SlotProp.Position) < 1.5f)
+                    {
+                        DisplayHelpTextThisFrameNoSound("Press E to play " + ConvertSlotHashNametoActualName(S.SlotName));
+                        if (Game.IsControlJustPressed(2, Control.Context))
+                        {
+                            Playing_SlotMachine = true;
+                            CurrentSlotClass = S;
+                            CurrentSlotMachine = S.SlotProp;
+                            MinStartBet = 100f;
+                            BetSlot = MinStartBet;
+                            SpinnedReels = false;
+                            ReelABase = World.CreateProp(RequestModel(S.SlotName + "_reels"), CurrentSlotMachine.GetOffsetInWorldCoords(new Vector3(-0.125f, -0.1f, 1.1f)), new Vector3(0f, 0f, CurrentSlotMachine.Heading), false, false);
+                            ReelBBase = World.CreateProp(RequestModel(S.SlotName + "_reels"), CurrentSlotMachine.GetOffsetInWorldCoords(new Vector3(0f, -0.1f, 1.1f)), new Vector3(0f, 0f, CurrentSlotMachine.Heading), false, false);
+                            ReelCBase = World.CreateProp(RequestModel(S.SlotName + "_reels"), CurrentSlotMachine.GetOffsetInWorldCoords(new Vector3(0.125f, -0.1f, 1.1f)), new Vector3(0f, 0f, CurrentSlotMachine.Heading), false, false);
+                        }
+                    }
+                }
+            }
+            else
+            {
+                SetBet_SlotMachine();
+                SizeF res = UIMenu.GetScreenResolutionMantainRatio();
+                new UIResText("Bet ~g~" + BetSlot.ToString() + "~w~  Chips ~g~" + Chips_Amount.ToString(), new Point(Convert.ToInt32(res.Width / 2), 60), 0.65f, Color.White, GTA.Font.Pricedown, UIResText.Alignment.Centered).Draw();
+                if (SpinnedReels == false)
+                {
+                    if (Game.IsControlJustPressed(2, Control.VehicleHandbrake) && BetSlot < MinStartBet * 5)
+                    {
+                        BetSlot += MinStartBet;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.Sprint))
+                    {
+                        BetSlot = MinStartBet * 5;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.PhoneSelect))
+                    {
+                        Chips_Amount -= BetSlot;
+                        SlotMultiplier = BetSlot / MinStartBet;
+                        // Each reel rests on the stop nearest a random angle.
+                        Random r = new Random();
+                        ReelA_SpinAmt = GetClosest(r.Next(-180, 181), CurrentSlotClass.SlotName);
+                        ReelB_SpinAmt = GetClosest(r.Next(-180, 181), CurrentSlotClass.SlotName);
+                        ReelC_SpinAmt = GetClosest(r.Next(-180, 181), CurrentSlotClass.SlotName);
+                        SpinnedReels = true;
+                        FinishedReelA = false;
+                        FinishedReelB = false;
+                        FinishedReelC = false;
+                        SlotMachineStage = 0;
+                    }
+                }
+                else
+                {
+                    // The reels turn together; A stops first, then B, then C.
+                    SlotMachineStage++;
+                    if (FinishedReelA == false)
+                    {
+                        SetStage(ReelABase, 1);
+                        if (SlotMachineStage >= 60)
+                        {
+                            ReelABase.Rotation = new Vector3(ReelA_SpinAmt, 0f, CurrentSlotMachine.Heading);
+                            FinishedReelA = true;
+                        }
+                    }
+                    if (FinishedReelB == false)
+                    {
+                        SetStage(ReelBBase, 1);
+                        if (SlotMachineStage >= 90)
+                        {
+                            ReelBBase.Rotation = new Vector3(ReelB_SpinAmt, 0f, CurrentSlotMachine.Heading);
+                            FinishedReelB = true;
+                        }
+                    }
+                    if (FinishedReelC == false)
+                    {
+                        SetStage(ReelCBase, 1);
+                        if (SlotMachineStage >= 120)
+                        {
+                            ReelCBase.Rotation = new Vector3(ReelC_SpinAmt, 0f, CurrentSlotMachine.Heading);
+                            FinishedReelC = true;
+                        }
+                    }
+                    if (FinishedReelA == true && FinishedReelB == true && FinishedReelC == true)
+                    {
+                        ALandedOn = GetLandedOn(ReelA_SpinAmt, CurrentSlotClass.SlotName);
+                        BLandedOn = GetLandedOn(ReelB_SpinAmt, CurrentSlotClass.SlotName);
+                        CLandedOn = GetLandedOn(ReelC_SpinAmt, CurrentSlotClass.SlotName);
+                        float win = CalcualteSlotWin(CurrentSlotClass.SlotName);
+                        Chips_Amount += win;
+                        UI.Notify("~y~" + ALandedOn + " ~w~| ~y~" + BLandedOn + " ~w~| ~y~" + CLandedOn + "~w~ : won " + win.ToString() + " chips");
+                        SpinnedReels = false;
+                    }
+                }
+                if (Game.IsControlJustPressed(2, Control.Context))
+                {
+                    ReelABase.Delete();
+                    ReelBBase.Delete();
+                    ReelCBase.Delete();
+                    Playing_SlotMachine = false;
+                    SpinnedReels = false;
                 }
             }
         }

@@ -210,7 +210,7 @@ namespace IllligalGamblingDens
                 }
                 if (landedOn.Equals(""))
                 {
-                    landedOn = ReturnToken("WateMelon", -20f, reelR);
+                    landedOn = ReturnToken("WaterMelon", -20f, reelR);
                 }
                 if (landedOn.Equals(""))
                 {
@@ -551,7 +551,7 @@ namespace IllligalGamblingDens
                 }
                 if (landedOn.Equals(""))
                 {
-                    landedOn = ReturnToken("Watermelon", -20f, reelR);
+                    landedOn = ReturnToken("WaterMelon", -20f, reelR);
                 }
                 if (landedOn.Equals(""))
                 {
