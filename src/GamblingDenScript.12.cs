@@ -351,6 +351,173 @@ namespace IllligalGamblingDens
                     SpinnedReels = false;
                 }
             }
+
+            // Roulette: three markers on the labels Roulette_Choose_Num knows, a stake on each,
+            // then the spin, settled in chips.
+            if (Playing_Roulette == false)
+            {
+                for (int i = 0; i < RouletteTables.Count; i++)
+                {
+                    if (player.Position.DistanceTo(RouletteTables[i]) < 1.5f)
+                    {
+                        DisplayHelpTextThisFrameNoSound("Press E to play Roulette");
+                        if (Game.IsControlJustPressed(2, Control.Context))
+                        {
+                            Playing_Roulette = true;
+                            CurrentTable = i;
+                            if (i == 0)
+                            {
+                                TableT = RouletteTableA;
+                                RoulleteTable = "A";
+                            }
+                            if (i == 1)
+                            {
+                                TableT = RouletteTableB;
+                                RoulleteTable = "B";
+                            }
+                            if (i == 2)
+                            {
+                                TableT = RouletteTableC;
+                                RoulleteTable = "C";
+                            }
+                            RouletteBetsPlaced = 0;
+                            RouletteBet1 = 0;
+                            RouletteBet2 = 0;
+                            RouletteBet3 = 0;
+                            RouletteP1 = "";
+                            RouletteP2 = "";
+                            RouletteP3 = "";
+                            BetPosNum = 0;
+                            CreatedMarker = false;
+                            PlaceBet_R = false;
+                            MarkerNum = 0;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // The bet positions, each with a spot of its own on the table.
+                List<string> BetPositions = new List<string> { "0", "00", "Red", "Black", "Odd", "Even", "1st Column", "2nd Column", "3rd Column", "1st 12", "2nd 12", "3rd 12", "1 to 18", "19 to 36" };
+                List<Vector3> BetSpots = new List<Vector3>
+                {
+                    new Vector3(0f, 0.55f, 0.95f),
+                    new Vector3(0f, 0.45f, 0.95f),
+                    new Vector3(-0.2f, 0.1f, 0.95f),
+                    new Vector3(-0.2f, -0.1f, 0.95f),
+                    new Vector3(-0.2f, 0.3f, 0.95f),
+                    new Vector3(-0.2f, -0.3f, 0.95f),
+                    new Vector3(0.3f, -0.6f, 0.95f),
+                    new Vector3(0.2f, -0.6f, 0.95f),
+                    new Vector3(0.1f, -0.6f, 0.95f),
+                    new Vector3(-0.1f, 0.3f, 0.95f),
+                    new Vector3(-0.1f, 0f, 0.95f),
+                    new Vector3(-0.1f, -0.3f, 0.95f),
+                    new Vector3(-0.2f, 0.5f, 0.95f),
+                    new Vector3(-0.2f, -0.5f, 0.95f)
+                };
+                BetPos = BetPositions[BetPosNum];
+                if (RouletteBetsPlaced < 3)
+                {
+                    ShowRouletteOptions(TableT);
+                    if (CreatedMarker == false)
+                    {
+                        MarkerTomove = World.CreateProp(RequestModel(RaiseBet(100)), TableT.GetOffsetInWorldCoords(BetSpots[BetPosNum]), new Vector3(0f, 0f, TableT.Heading), false, false);
+                        MarkerTomove.FreezePosition = true;
+                        if (RouletteBetsPlaced == 0)
+                        {
+                            RouletteMarker = MarkerTomove;
+                        }
+                        if (RouletteBetsPlaced == 1)
+                        {
+                            RouletteMarker1 = MarkerTomove;
+                        }
+                        if (RouletteBetsPlaced == 2)
+                        {
+                            RouletteMarker2 = MarkerTomove;
+                        }
+                        CreatedMarker = true;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.PhoneRight))
+                    {
+                        BetPosNum = (BetPosNum + 1) % BetPositions.Count;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.PhoneLeft))
+                    {
+                        BetPosNum = (BetPosNum + BetPositions.Count - 1) % BetPositions.Count;
+                    }
+                    BetPos = BetPositions[BetPosNum];
+                    MarkerTomove.Position = TableT.GetOffsetInWorldCoords(BetSpots[BetPosNum]);
+                    if (Game.IsControlJustPressed(2, Control.Cover))
+                    {
+                        if (RouletteBetsPlaced == 0)
+                        {
+                            RouletteP1 = BetPos;
+                        }
+                        if (RouletteBetsPlaced == 1)
+                        {
+                            RouletteP2 = BetPos;
+                        }
+                        if (RouletteBetsPlaced == 2)
+                        {
+                            RouletteP3 = BetPos;
+                        }
+                        RouletteBetsPlaced++;
+                        CreatedMarker = false;
+                    }
+                }
+                else if (PlaceBet_R == false)
+                {
+                    ShowRouletteOptionsMid(TableT);
+                    if (Game.IsControlJustPressed(2, Control.VehicleCinCam))
+                    {
+                        RouletteBet1 += 100;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.ThrowGrenade))
+                    {
+                        RouletteBet2 += 100;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.VehicleExit))
+                    {
+                        RouletteBet3 += 100;
+                    }
+                    if (Game.IsControlJustPressed(2, Control.Cover))
+                    {
+                        PlaceBet_R = true;
+                    }
+                }
+                else if (MarkerNum == 0)
+                {
+                    // Roulette_Choose_Num counts MarkerNum up once the spin is settled.
+                    ShowRouletteOptionsEnd(TableT);
+                    if (Game.IsControlJustPressed(2, Control.Cover))
+                    {
+                        Roulette_Choose_Num(TableT);
+                    }
+                }
+                else
+                {
+                    ShowRouletteOptionsEndGame(TableT);
+                    if (Game.IsControlJustPressed(2, Control.ThrowGrenade))
+                    {
+                        DeleteRouletteMarkers();
+                        RouletteBetsPlaced = 0;
+                        RouletteBet1 = 0;
+                        RouletteBet2 = 0;
+                        RouletteBet3 = 0;
+                        RouletteP1 = "";
+                        RouletteP2 = "";
+                        RouletteP3 = "";
+                        PlaceBet_R = false;
+                        MarkerNum = 0;
+                    }
+                }
+                if (Game.IsControlJustPressed(2, Control.Context))
+                {
+                    DeleteRouletteMarkers();
+                    Playing_Roulette = false;
+                }
+            }
         }
 
         /// <summary>
@@ -458,6 +625,21 @@ namespace IllligalGamblingDens
             }
             DealerCards++;
             return prop;
+        }
+
+        /// <summary>
+        /// Takes the roulette markers off the table; the next marker is spawned anew.
+        /// </summary>
+        public void DeleteRouletteMarkers()
+        {
+            foreach (Prop marker in new Prop[] { RouletteMarker, RouletteMarker1, RouletteMarker2 })
+            {
+                if (marker != null)
+                {
+                    marker.Delete();
+                }
+            }
+            CreatedMarker = false;
         }
 
         /// <summary>

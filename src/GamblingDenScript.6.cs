@@ -14,7 +14,7 @@ namespace IllligalGamblingDens
     public partial class GamblingDenScript : Script
     {
         /// <summary>
-        /// Runs one spin for the three bets held in RouletteP1/RouletteP2 with stakes
+        /// Runs one spin for the three bets held in RouletteP1-3 with stakes
         /// RouletteBet1-3. It animates wheel and ball, draws a result, sets Victory1-3 to 0 or 1,
         /// shows a result screen and adjusts Chips_Amount. It blocks the script through Wait until
         /// the result screens end.
@@ -590,8 +590,8 @@ namespace IllligalGamblingDens
 
 
 
-            // This third block reads RouletteP2 and sets Victory3.
-            Prize = RouletteP2;
+            // This third block reads RouletteP3 and sets Victory3.
+            Prize = RouletteP3;
 
             
 
