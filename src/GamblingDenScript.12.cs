@@ -239,6 +239,7 @@ namespace IllligalGamblingDens
                         foreach (Prop card in DealerExtraCards)
                         {
                             card.Delete();
+                            Props.Remove(card);
                         }
                         Placebet = true;
                     }
@@ -518,12 +519,272 @@ namespace IllligalGamblingDens
                     Playing_Roulette = false;
                 }
             }
+
+            // The eight-seat poker game: a buy-in of 10000 chips against seven AI players. Each
+            // hand is dealt, the player calls, raises or folds, each AI seat in turn calls or
+            // folds, and the highest total still in takes the pot.
+            if (Playing8PlayerPoker == false)
+            {
+                if (_8PlayerPokerGameTable3 != null && player.Position.DistanceTo(_8PlayerGameStartMarker) < 1.5f)
+                {
+                    DisplayHelpTextThisFrameNoSound("Press E to join the poker game (buy-in 10000 chips)");
+                    if (Game.IsControlJustPressed(2, Control.Context))
+                    {
+                        Playing8PlayerPoker = true;
+                        Chips_Amount -= 10000;
+                        _8PlayerGamePoker_PlayerBank = 10000;
+                        _8PlayerGamePoker_AI1Bank = 10000;
+                        _8PlayerGamePoker_AI2Bank = 10000;
+                        _8PlayerGamePoker_AI3Bank = 10000;
+                        _8PlayerGamePoker_AI4Bank = 10000;
+                        _8PlayerGamePoker_AI5Bank = 10000;
+                        _8PlayerGamePoker_AI6Bank = 10000;
+                        _8PlayerGamePoker_AI7Bank = 10000;
+                        _8PlayerGamePoker_PlayerStartingBank = 10000;
+                        _8PlayerGamePoker_AI1StartingBank = 10000;
+                        _8PlayerGamePoker_AI2StartingBank = 10000;
+                        _8PlayerGamePoker_AI3StartingBank = 10000;
+                        _8PlayerGamePoker_AI4StartingBank = 10000;
+                        _8PlayerGamePoker_AI5StartingBank = 10000;
+                        _8PlayerGamePoker_AI6StartingBank = 10000;
+                        _8PlayerGamePoker_AI7StartingBank = 10000;
+                        Player_SkipTurn = false;
+                        Player_Bust = false;
+                        AI1_SkipTurn = false;
+                        AI1_Bust = false;
+                        AI2_SkipTurn = false;
+                        AI2_Bust = false;
+                        AI3_SkipTurn = false;
+                        AI3_Bust = false;
+                        AI4_SkipTurn = false;
+                        AI4_Bust = false;
+                        AI5_SkipTurn = false;
+                        AI5_Bust = false;
+                        AI6_SkipTurn = false;
+                        AI6_Bust = false;
+                        AI7_SkipTurn = false;
+                        AI7_Bust = false;
+                        StackChip = 0;
+                        StackChipHeight = GetTableHeight_Chips(4);
+
+                        // Seats round the table, each facing it: AI1..AI7, then the player.
+                        List<float> SeatAngles = new List<float> { 135f, 171f, 207f, 243f, 315f, 351f, 27f, 279f };
+                        List<Vector3> Seats = new List<Vector3>();
+                        foreach (float angle in SeatAngles)
+                        {
+                            Seats.Add(_8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(1.3f * (float)Math.Cos(angle * Math.PI / 180), 1.3f * (float)Math.Sin(angle * Math.PI / 180), 0f)));
+                        }
+                        // The table is peopled on the first join; its people stay seated after.
+                        if (_8PlayerGameDealer == null)
+                        {
+                            _8PlayerGameDealer = World.CreatePed(RequestModel("s_m_y_casino_01"), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0f, 1.3f, 0f)), _8PlayerPokerGameTable3.Heading + 180f);
+                            for (int i = 0; i < 8; i++)
+                            {
+                                Prop chair = World.CreateProp(RequestModel(ChairPropModelMain), Seats[i], new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading + SeatAngles[i] + 90f), false, false);
+                                chair.Heading = _8PlayerPokerGameTable3.Heading + SeatAngles[i] + 90f;
+                                chair.FreezePosition = true;
+                                _8PlayerGamePokerProps.Add(chair);
+                            }
+                            for (int i = 0; i < 7; i++)
+                            {
+                                string model = "a_m_y_smartcaspat_01";
+                                if (i % 2 == 1)
+                                {
+                                    model = "a_f_y_smartcaspat_01";
+                                }
+                                Ped AI = World.CreatePed(RequestModel(model), Seats[i], _8PlayerPokerGameTable3.Heading + SeatAngles[i] + 90f);
+                                SetRandomOutfit(AI);
+                                _8PlayerGamePokerPeds.Add(AI);
+                            }
+                            AI_1 = _8PlayerGamePokerPeds[0];
+                            AI_2 = _8PlayerGamePokerPeds[1];
+                            AI_3 = _8PlayerGamePokerPeds[2];
+                            AI_4 = _8PlayerGamePokerPeds[3];
+                            AI_5 = _8PlayerGamePokerPeds[4];
+                            AI_6 = _8PlayerGamePokerPeds[5];
+                            AI_7 = _8PlayerGamePokerPeds[6];
+                            PlaySyncAnim(AI_1, _8PlayerPokerGameTable3, AI1_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_2, _8PlayerPokerGameTable3, AI2_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_3, _8PlayerPokerGameTable3, AI3_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_4, _8PlayerPokerGameTable3, AI4_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_5, _8PlayerPokerGameTable3, AI5_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_6, _8PlayerPokerGameTable3, AI6_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_7, _8PlayerPokerGameTable3, AI7_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            // RunBet keeps the pot chips clear of the deck beside the pot.
+                            Deck = World.CreateProp(RequestModel("vw_prop_vw_casino_cards_01"), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0.45f, 0.3f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                            Deck.FreezePosition = true;
+                            _8PlayerGamePokerProps.Add(Deck);
+                        }
+                        player.Position = Seats[7];
+                        player.Heading = _8PlayerPokerGameTable3.Heading + SeatAngles[7] + 90f;
+                        PlaySyncAnim(player, _8PlayerPokerGameTable3, Scene2, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                        _8PlayerGameStage = 1;
+                    }
+                }
+            }
+            else
+            {
+                if (_8PlayerGameStage == 1)
+                {
+                    Player_SkipTurn = false;
+                    AI1_SkipTurn = false;
+                    AI2_SkipTurn = false;
+                    AI3_SkipTurn = false;
+                    AI4_SkipTurn = false;
+                    AI5_SkipTurn = false;
+                    AI6_SkipTurn = false;
+                    AI7_SkipTurn = false;
+                    lookingAtCards = false;
+                    // Eight hands in the order CheckPokerWin reads them: AI1..AI7, then the player.
+                    PlayerCards.Clear();
+                    for (int i = 0; i < 8; i++)
+                    {
+                        PlayerCards Hand = new PlayerCards();
+                        Hand.Card1ID = GetRandomCardPlayer();
+                        Hand.Card2ID = GetRandomCardPlayer();
+                        Hand.Card3ID = GetRandomCardPlayer();
+                        PlayerCards.Add(Hand);
+                    }
+                    PlayerCard1 = World.CreateProp(RequestModel(PlayerCards[7].Card1ID), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0.1f, -0.8f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                    PlayerCard2 = World.CreateProp(RequestModel(PlayerCards[7].Card2ID), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0.2f, -0.8f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                    PlayerCard3 = World.CreateProp(RequestModel(PlayerCards[7].Card3ID), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0.3f, -0.8f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                    CommunityCard1ID = GetRandomCardDealer();
+                    CommunityCard2ID = GetRandomCardDealer();
+                    CommunityCard3ID = GetRandomCardDealer();
+                    CommunityCard1Value = GetCardTotal(CommunityCard1ID);
+                    CommunityCard2Value = GetCardTotal(CommunityCard2ID);
+                    CommunityCard3Value = GetCardTotal(CommunityCard3ID);
+                    CommunityCard1 = World.CreateProp(RequestModel(CommunityCard1ID), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(-0.1f, 0.4f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                    CommunityCard2 = World.CreateProp(RequestModel(CommunityCard2ID), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0f, 0.4f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                    CommunityCard3 = World.CreateProp(RequestModel(CommunityCard3ID), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0.1f, 0.4f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
+                    Props.AddRange(new Prop[] { PlayerCard1, PlayerCard2, PlayerCard3, CommunityCard1, CommunityCard2, CommunityCard3 });
+                    AI1Total = GetPlayerTotal(PlayerCards[0].Card1ID, PlayerCards[0].Card2ID, PlayerCards[0].Card3ID);
+                    AI2Total = GetPlayerTotal(PlayerCards[1].Card1ID, PlayerCards[1].Card2ID, PlayerCards[1].Card3ID);
+                    AI3Total = GetPlayerTotal(PlayerCards[2].Card1ID, PlayerCards[2].Card2ID, PlayerCards[2].Card3ID);
+                    AI4Total = GetPlayerTotal(PlayerCards[3].Card1ID, PlayerCards[3].Card2ID, PlayerCards[3].Card3ID);
+                    AI5Total = GetPlayerTotal(PlayerCards[4].Card1ID, PlayerCards[4].Card2ID, PlayerCards[4].Card3ID);
+                    AI6Total = GetPlayerTotal(PlayerCards[5].Card1ID, PlayerCards[5].Card2ID, PlayerCards[5].Card3ID);
+                    AI7Total = GetPlayerTotal(PlayerCards[6].Card1ID, PlayerCards[6].Card2ID, PlayerCards[6].Card3ID);
+                    PlayerTotal = GetPlayerTotal(PlayerCards[7].Card1ID, PlayerCards[7].Card2ID, PlayerCards[7].Card3ID);
+                    LastRaiseAmmount = 100;
+                    MaxRaiseAmt = _8PlayerGamePoker_PlayerBank;
+                    IsinBettingRound = true;
+                    _8PlayerGameStage = 2;
+                }
+                else if (_8PlayerGameStage == 2)
+                {
+                    ShowPlayerBanks();
+                    Show_EGQRX("Call $" + LastRaiseAmmount.ToString(), "Raise $1000", "Fold", "Look at Cards", "Leave Table");
+                    // Read once: RunBet waits between chips, and a wait releases the keys.
+                    bool Call = Game.IsControlJustPressed(2, Control.Context);
+                    bool Raise = Game.IsControlJustPressed(2, Control.ThrowGrenade);
+                    bool Fold = Game.IsControlJustPressed(2, Control.Cover);
+                    if (Game.IsControlJustPressed(2, Control.Reload))
+                    {
+                        lookingAtCards = true;
+                        UI.Notify("Your Cards : " + GetCardName(PlayerCards[7].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[7].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[7].Card3ID));
+                    }
+                    if (Raise == true)
+                    {
+                        if (LastRaiseAmmount + 1000 <= MaxRaiseAmt)
+                        {
+                            LastRaiseAmmount += 1000;
+                        }
+                    }
+                    if (Fold == true)
+                    {
+                        Player_SkipTurn = true;
+                    }
+                    if (Call == true || Raise == true)
+                    {
+                        _8PlayerGamePoker_PlayerBank -= LastRaiseAmmount;
+                        _8PlayerGamePokerPot += LastRaiseAmmount;
+                        RunBet(LastRaiseAmmount);
+                    }
+                    if (Call == true || Raise == true || Fold == true)
+                    {
+                        // Each AI seat still in answers the bet in turn.
+                        PokerAITurn(AI1_Bust, ref AI1_SkipTurn, ref _8PlayerGamePoker_AI1Bank, AI1Total);
+                        PokerAITurn(AI2_Bust, ref AI2_SkipTurn, ref _8PlayerGamePoker_AI2Bank, AI2Total);
+                        PokerAITurn(AI3_Bust, ref AI3_SkipTurn, ref _8PlayerGamePoker_AI3Bank, AI3Total);
+                        PokerAITurn(AI4_Bust, ref AI4_SkipTurn, ref _8PlayerGamePoker_AI4Bank, AI4Total);
+                        PokerAITurn(AI5_Bust, ref AI5_SkipTurn, ref _8PlayerGamePoker_AI5Bank, AI5Total);
+                        PokerAITurn(AI6_Bust, ref AI6_SkipTurn, ref _8PlayerGamePoker_AI6Bank, AI6Total);
+                        PokerAITurn(AI7_Bust, ref AI7_SkipTurn, ref _8PlayerGamePoker_AI7Bank, AI7Total);
+                        IsinBettingRound = false;
+
+                        // One seat left takes the pot; two or more show their totals and the
+                        // highest takes it; with none left the pot stays for the next hand.
+                        int SeatsIn = 0;
+                        foreach (bool Out in new bool[] { Player_Bust || Player_SkipTurn, AI1_Bust || AI1_SkipTurn, AI2_Bust || AI2_SkipTurn, AI3_Bust || AI3_SkipTurn, AI4_Bust || AI4_SkipTurn, AI5_Bust || AI5_SkipTurn, AI6_Bust || AI6_SkipTurn, AI7_Bust || AI7_SkipTurn })
+                        {
+                            if (Out == false)
+                            {
+                                SeatsIn++;
+                            }
+                        }
+                        if (SeatsIn == 1)
+                        {
+                            CheckPokerBuyOut();
+                            _8PlayerGamePokerPot = 0;
+                        }
+                        if (SeatsIn > 1)
+                        {
+                            UI.Notify("Community Cards : " + GetCardName(CommunityCard1ID) + "~y~,~w~" + GetCardName(CommunityCard2ID) + "~y~,~w~" + GetCardName(CommunityCard3ID));
+                            for (int i = 0; i < 100; i++)
+                            {
+                                ShowPlayerTotals();
+                                Wait(1);
+                            }
+                            CheckPokerWin();
+                            _8PlayerGamePokerPot = 0;
+                        }
+                        foreach (Prop chip in _8PlayerGamePokerPotChips)
+                        {
+                            if (chip != null)
+                            {
+                                chip.Delete();
+                            }
+                        }
+                        _8PlayerGamePokerPotChips.Clear();
+                        DeletePokerCards();
+                        StackChip = 0;
+                        StackChipHeight = 0.6f;
+                        if (_8PlayerGamePoker_PlayerBank <= 0)
+                            Player_Bust = true;
+                        if (_8PlayerGamePoker_AI1Bank <= 0)
+                            AI1_Bust = true;
+                        if (_8PlayerGamePoker_AI2Bank <= 0)
+                            AI2_Bust = true;
+                        if (_8PlayerGamePoker_AI3Bank <= 0)
+                            AI3_Bust = true;
+                        if (_8PlayerGamePoker_AI4Bank <= 0)
+                            AI4_Bust = true;
+                        if (_8PlayerGamePoker_AI5Bank <= 0)
+                            AI5_Bust = true;
+                        if (_8PlayerGamePoker_AI6Bank <= 0)
+                            AI6_Bust = true;
+                        if (_8PlayerGamePoker_AI7Bank <= 0)
+                            AI7_Bust = true;
+                        _8PlayerGameStage = 1;
+                        if (Player_Bust == true || (AI1_Bust && AI2_Bust && AI3_Bust && AI4_Bust && AI5_Bust && AI6_Bust && AI7_Bust))
+                        {
+                            LeavePokerGame();
+                        }
+                    }
+                    else if (Game.IsControlJustPressed(2, Control.VehicleDuck))
+                    {
+                        LeavePokerGame();
+                    }
+                }
+            }
         }
 
         /// <summary>
         /// Deals the player one card at a blackjack or three card poker table: its value goes into
         /// the next free slot (PlayerCard12, PlayerCard22, PlayerCard32, PlayerCard4..6) and its
-        /// prop onto the table in front of the player (PlayerCardA..F).
+        /// prop onto the table in front of the player (PlayerCardA..F). Card props are kept in
+        /// Props as well, so an unload in the middle of a hand deletes them.
         /// </summary>
         public Prop DealPlayerCard(Prop Table, bool Poker)
         {
@@ -540,6 +801,7 @@ namespace IllligalGamblingDens
             Prop prop = World.CreateProp(RequestModel(card), Table.GetOffsetInWorldCoords(new Vector3(-0.25f + 0.1f * Playercards, -0.3f, GetTableHeight_Cards(CurrentTable))), new Vector3(0f, 0f, Table.Heading), false, false);
             prop.Heading = Table.Heading;
             prop.FreezePosition = true;
+            Props.Add(prop);
             if (Playercards == 0)
             {
                 PlayerCard12 = value;
@@ -576,7 +838,7 @@ namespace IllligalGamblingDens
 
         /// <summary>
         /// Deals the dealer one card: its value goes into the next free slot (DealerCard1..6) and
-        /// its prop onto the dealer's side of the table (CardA..C, and past three into Props).
+        /// its prop onto the dealer's side of the table (CardA..C; past three only in Props).
         /// </summary>
         public Prop DealDealerCard(Prop Table, bool Poker)
         {
@@ -593,6 +855,7 @@ namespace IllligalGamblingDens
             Prop prop = World.CreateProp(RequestModel(card), Table.GetOffsetInWorldCoords(new Vector3(-0.25f + 0.1f * DealerCards, 0.3f, GetTableHeight_Cards(CurrentTable))), new Vector3(0f, 0f, Table.Heading), false, false);
             prop.Heading = Table.Heading;
             prop.FreezePosition = true;
+            Props.Add(prop);
             if (DealerCards == 0)
             {
                 DealerCard1 = value;
@@ -611,20 +874,72 @@ namespace IllligalGamblingDens
             if (DealerCards == 3)
             {
                 DealerCard4 = value;
-                Props.Add(prop);
             }
             if (DealerCards == 4)
             {
                 DealerCard5 = value;
-                Props.Add(prop);
             }
             if (DealerCards == 5)
             {
                 DealerCard6 = value;
-                Props.Add(prop);
             }
             DealerCards++;
             return prop;
+        }
+
+        /// <summary>
+        /// One AI seat's answer to the bet at the eight-seat table: a seat neither bust nor folded
+        /// folds when the bet is high for its bank or its total is low, else calls LastRaiseAmmount
+        /// (all it has when its bank is short) into the pot.
+        /// </summary>
+        public void PokerAITurn(bool Bust, ref bool SkipTurn, ref float Bank, float Total)
+        {
+            if (Bust == false && SkipTurn == false)
+            {
+                if (GetFoldCauseHighBet(LastRaiseAmmount, Bank) || GetFoldCauseLowScore(Total))
+                {
+                    SkipTurn = true;
+                }
+                else
+                {
+                    float amount = LastRaiseAmmount;
+                    if (Bank < amount)
+                    {
+                        amount = Bank;
+                    }
+                    Bank -= amount;
+                    _8PlayerGamePokerPot += amount;
+                    RunBet(amount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The player leaves the eight-seat table: the bank goes back to the chips and the player
+        /// stands up. The table's people stay seated for the next join.
+        /// </summary>
+        public void LeavePokerGame()
+        {
+            Chips_Amount += _8PlayerGamePoker_PlayerBank;
+            _8PlayerGamePoker_PlayerBank = 0;
+            DeletePokerCards();
+            PlaySyncExitAnim(Game.Player.Character, _8PlayerPokerGameTable3, Scene2, "anim_casino_b@amb@casino@games@shared@player@", GetExitAnim());
+            Playing8PlayerPoker = false;
+        }
+
+        /// <summary>
+        /// Takes the player's three cards and the community cards off the eight-seat table.
+        /// </summary>
+        public void DeletePokerCards()
+        {
+            foreach (Prop card in new Prop[] { PlayerCard1, PlayerCard2, PlayerCard3, CommunityCard1, CommunityCard2, CommunityCard3 })
+            {
+                if (card != null)
+                {
+                    card.Delete();
+                    Props.Remove(card);
+                }
+            }
         }
 
         /// <summary>
@@ -652,6 +967,7 @@ namespace IllligalGamblingDens
                 if (card != null)
                 {
                     card.Delete();
+                    Props.Remove(card);
                 }
             }
         }
