@@ -33,7 +33,6 @@ namespace GTA
 
     public enum BlipSprite
     {
-        Standard = 1
     }
 
     public enum PedHash
