@@ -603,13 +603,13 @@ namespace IllligalGamblingDens
                             AI_5 = _8PlayerGamePokerPeds[4];
                             AI_6 = _8PlayerGamePokerPeds[5];
                             AI_7 = _8PlayerGamePokerPeds[6];
-                            PlaySyncAnim(AI_1, _8PlayerPokerGameTable3, AI1_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
-                            PlaySyncAnim(AI_2, _8PlayerPokerGameTable3, AI2_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
-                            PlaySyncAnim(AI_3, _8PlayerPokerGameTable3, AI3_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
-                            PlaySyncAnim(AI_4, _8PlayerPokerGameTable3, AI4_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
-                            PlaySyncAnim(AI_5, _8PlayerPokerGameTable3, AI5_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
-                            PlaySyncAnim(AI_6, _8PlayerPokerGameTable3, AI6_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
-                            PlaySyncAnim(AI_7, _8PlayerPokerGameTable3, AI7_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_1, _8PlayerPokerGameTable3, ref AI1_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_2, _8PlayerPokerGameTable3, ref AI2_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_3, _8PlayerPokerGameTable3, ref AI3_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_4, _8PlayerPokerGameTable3, ref AI4_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_5, _8PlayerPokerGameTable3, ref AI5_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_6, _8PlayerPokerGameTable3, ref AI6_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                            PlaySyncAnim(AI_7, _8PlayerPokerGameTable3, ref AI7_SyncScene, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
                             // RunBet keeps the pot chips clear of the deck beside the pot.
                             Deck = World.CreateProp(RequestModel("vw_prop_vw_casino_cards_01"), _8PlayerPokerGameTable3.GetOffsetInWorldCoords(new Vector3(0.45f, 0.3f, GetTableHeight_Cards(4))), new Vector3(0f, 0f, _8PlayerPokerGameTable3.Heading), false, false);
                             Deck.FreezePosition = true;
@@ -617,7 +617,7 @@ namespace IllligalGamblingDens
                         }
                         player.Position = Seats[7];
                         player.Heading = _8PlayerPokerGameTable3.Heading + SeatAngles[7] + 90f;
-                        PlaySyncAnim(player, _8PlayerPokerGameTable3, Scene2, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
+                        PlaySyncAnim(player, _8PlayerPokerGameTable3, ref Scene2, "anim_casino_b@amb@casino@games@shared@player@", GetEnterAnim());
                         _8PlayerGameStage = 1;
                     }
                 }
@@ -923,7 +923,7 @@ namespace IllligalGamblingDens
             Chips_Amount += _8PlayerGamePoker_PlayerBank;
             _8PlayerGamePoker_PlayerBank = 0;
             DeletePokerCards();
-            PlaySyncExitAnim(Game.Player.Character, _8PlayerPokerGameTable3, Scene2, "anim_casino_b@amb@casino@games@shared@player@", GetExitAnim());
+            PlaySyncExitAnim(Game.Player.Character, _8PlayerPokerGameTable3, ref Scene2, "anim_casino_b@amb@casino@games@shared@player@", GetExitAnim());
             Playing8PlayerPoker = false;
         }
 

@@ -355,8 +355,8 @@ namespace IllligalGamblingDens
                 StackChipHeight = 0.6f;
                 StackChip = 0;
                 _8PlayerGamePokerPotChips.Clear();
-                // ReRunBet draws the full pot rather than P. It has no refresh check of its own,
-                // so the redraw cannot trigger another refresh.
+                // ReRunBet draws the full pot rather than Amount. It has no refresh check of its
+                // own, so the redraw cannot trigger another refresh.
                 ReRunBet(_8PlayerGamePokerPot);
             }
         }
@@ -711,10 +711,9 @@ namespace IllligalGamblingDens
                 }
             }
 
-            // Each seat is compared on its own, not as an else-chain. Every seat whose total
-            // equals HighestValue is paid the full pot and notified, and this check does not look
-            // at the bust or skip flags again.
-            if (HighestValue == AI1Total)
+            // An else-chain over the seats still in: the first seat whose total equals
+            // HighestValue is paid the full pot and notified, so a tie pays one seat only.
+            if (HighestValue == AI1Total && AI1_Bust == false && AI1_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI1Bank += _8PlayerGamePokerPot;
                 // The PlayerCards index is the seat number minus one for AI seats: AI1 is 0 and
@@ -725,27 +724,27 @@ namespace IllligalGamblingDens
 
             }
 
-            if (HighestValue == AI2Total)
+            else if (HighestValue == AI2Total && AI2_Bust == false && AI2_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI2Bank += _8PlayerGamePokerPot;
                 UI.Notify("AI 2, Won with : Cards, " + GetCardName(PlayerCards[1].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[1].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[1].Card3ID));
                 _8PlayerGameStage = 1;
             }
 
-            if (HighestValue == AI3Total)
+            else if (HighestValue == AI3Total && AI3_Bust == false && AI3_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI3Bank += _8PlayerGamePokerPot;
                 UI.Notify("AI 3, Won with : Cards, " + GetCardName(PlayerCards[2].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[2].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[2].Card3ID));
                 _8PlayerGameStage = 1;
 
             }
-            if (HighestValue == AI4Total)
+            else if (HighestValue == AI4Total && AI4_Bust == false && AI4_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI4Bank += _8PlayerGamePokerPot;
                 UI.Notify("AI 4, Won with : Cards, " + GetCardName(PlayerCards[3].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[3].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[3].Card3ID));
                 _8PlayerGameStage = 1;
             }
-            if (HighestValue == AI5Total)
+            else if (HighestValue == AI5Total && AI5_Bust == false && AI5_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI5Bank += _8PlayerGamePokerPot;
                 UI.Notify("AI 5, Won with : Cards, " + GetCardName(PlayerCards[4].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[4].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[4].Card3ID));
@@ -753,7 +752,7 @@ namespace IllligalGamblingDens
 
             }
 
-            if (HighestValue == AI6Total)
+            else if (HighestValue == AI6Total && AI6_Bust == false && AI6_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI6Bank += _8PlayerGamePokerPot;
                 UI.Notify("AI 6, Won with : Cards, " + GetCardName(PlayerCards[5].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[5].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[5].Card3ID));
@@ -761,14 +760,14 @@ namespace IllligalGamblingDens
 
             }
 
-            if (HighestValue == AI7Total)
+            else if (HighestValue == AI7Total && AI7_Bust == false && AI7_SkipTurn == false)
             {
                 _8PlayerGamePoker_AI7Bank += _8PlayerGamePokerPot;
                 UI.Notify("AI 7, Won with : Cards, " + GetCardName(PlayerCards[6].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[6].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[6].Card3ID));
                 _8PlayerGameStage = 1;
             }
 
-            if (HighestValue == PlayerTotal)
+            else if (HighestValue == PlayerTotal && Player_Bust == false && Player_SkipTurn == false)
             {
                 _8PlayerGamePoker_PlayerBank += _8PlayerGamePokerPot;
                 UI.Notify("Player, Won with : Cards, " + GetCardName(PlayerCards[7].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[7].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[7].Card3ID));

@@ -55,10 +55,9 @@ namespace IllligalGamblingDens
             // later call has to settle the hand.
             if (ScoreList.Count == 1)
             {
-                // The single score left is matched back to a seat by value, so each check below is
-                // independent. If another seat, even a folded one, holds an equal total, that seat
-                // is paid the pot as well.
-                if (MaxValue == AI1Total)
+                // The single score left is matched back to the one seat still in; a folded or bust
+                // seat with an equal total is not paid.
+                if (MaxValue == AI1Total && !AI1_Bust && !AI1_SkipTurn)
                 {
                     _8PlayerGamePoker_AI1Bank = _8PlayerGamePoker_AI1Bank + _8PlayerGamePokerPot;
                     // PlayerCards index 0 holds AI 1's hand, and index n-1 holds AI n's hand.
@@ -68,44 +67,44 @@ namespace IllligalGamblingDens
                     // when no total matches.
                     _8PlayerGameStage = 1;
                 }
-                if (MaxValue == AI2Total)
+                if (MaxValue == AI2Total && !AI2_Bust && !AI2_SkipTurn)
                 {
                     _8PlayerGamePoker_AI2Bank = _8PlayerGamePoker_AI2Bank + _8PlayerGamePokerPot;
                     UI.Notify("AI 2, Won with : Cards, " + GetCardName(PlayerCards[1].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[1].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[1].Card3ID));
                     _8PlayerGameStage = 1;
                 }
-                if (MaxValue == AI3Total)
+                if (MaxValue == AI3Total && !AI3_Bust && !AI3_SkipTurn)
                 {
                     _8PlayerGamePoker_AI3Bank = _8PlayerGamePoker_AI3Bank + _8PlayerGamePokerPot;
                     UI.Notify("AI 3, Won with : Cards, " + GetCardName(PlayerCards[2].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[2].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[2].Card3ID));
                     _8PlayerGameStage = 1;
                 }
-                if (MaxValue == AI4Total)
+                if (MaxValue == AI4Total && !AI4_Bust && !AI4_SkipTurn)
                 {
                     _8PlayerGamePoker_AI4Bank = _8PlayerGamePoker_AI4Bank + _8PlayerGamePokerPot;
                     UI.Notify("AI 4, Won with : Cards, " + GetCardName(PlayerCards[3].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[3].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[3].Card3ID));
                     _8PlayerGameStage = 1;
                 }
-                if (MaxValue == AI5Total)
+                if (MaxValue == AI5Total && !AI5_Bust && !AI5_SkipTurn)
                 {
                     _8PlayerGamePoker_AI5Bank = _8PlayerGamePoker_AI5Bank + _8PlayerGamePokerPot;
                     UI.Notify("AI 5, Won with : Cards, " + GetCardName(PlayerCards[4].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[4].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[4].Card3ID));
                     _8PlayerGameStage = 1;
                 }
-                if (MaxValue == AI6Total)
+                if (MaxValue == AI6Total && !AI6_Bust && !AI6_SkipTurn)
                 {
                     _8PlayerGamePoker_AI6Bank = _8PlayerGamePoker_AI6Bank + _8PlayerGamePokerPot;
                     UI.Notify("AI 6, Won with : Cards, " + GetCardName(PlayerCards[5].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[5].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[5].Card3ID));
                     _8PlayerGameStage = 1;
                 }
-                if (MaxValue == AI7Total)
+                if (MaxValue == AI7Total && !AI7_Bust && !AI7_SkipTurn)
                 {
                     _8PlayerGamePoker_AI7Bank = _8PlayerGamePoker_AI7Bank + _8PlayerGamePokerPot;
                     UI.Notify("AI 7, Won with : Cards, " + GetCardName(PlayerCards[6].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[6].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[6].Card3ID));
                     _8PlayerGameStage = 1;
                 }
 
-                if (MaxValue == PlayerTotal)
+                if (MaxValue == PlayerTotal && !Player_Bust && !Player_SkipTurn)
                 {
                     _8PlayerGamePoker_PlayerBank = _8PlayerGamePoker_PlayerBank + _8PlayerGamePokerPot;
                     UI.Notify("Player, Won with : Cards, " + GetCardName(PlayerCards[7].Card1ID) + "~y~,~w~" + GetCardName(PlayerCards[7].Card2ID) + "~y~,~w~" + GetCardName(PlayerCards[7].Card3ID));
@@ -126,9 +125,9 @@ namespace IllligalGamblingDens
         {
             bool WillFold = false;
 
-            // A new Random is created on every call. Under .NET Framework it is seeded from the
-            // clock, so calls made close together can produce the same sequence.
-            Random r = new Random();
+            // A new Random is created on every call, seeded from a new Guid rather than the clock,
+            // so seats decided in the same tick roll apart.
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             int RandomNumber = 0;
 
             // Each band uses strict comparisons on both ends, so a bet exactly on a boundary (5%,
@@ -174,7 +173,7 @@ namespace IllligalGamblingDens
         {
             bool WillFold = false;
 
-            Random r = new Random();
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             int RandomNumber = 0;
 
             if (Score <= 150)
@@ -267,11 +266,11 @@ namespace IllligalGamblingDens
 
             // Ranks come from substrings of the prop name. The "_a" forms match the char deck
             // names such as "club_char_q_a", and the plain words match names such as "club_queen".
-            // Queen scores 13 and King scores 12, so a Queen outranks a King here.
+            // Queen scores 12 and King scores 13, so a King outranks a Queen.
             if (EX.Contains("queen") || EX.Contains("q_a"))
-            { PlayerCard1 = 13; }
-            if (EX.Contains("king") || EX.Contains("k_a"))
             { PlayerCard1 = 12; }
+            if (EX.Contains("king") || EX.Contains("k_a"))
+            { PlayerCard1 = 13; }
             if (EX.Contains("jack") || EX.Contains("j_a"))
             { PlayerCard1 = 11; }
             // Ace is checked after the face cards, so a name containing "ace" wins over them.
@@ -295,9 +294,9 @@ namespace IllligalGamblingDens
 
 
             if (EX.Contains("queen") || EX.Contains("q_a"))
-            { PlayerCard2 = 13; }
-            if (EX.Contains("king") || EX.Contains("k_a"))
             { PlayerCard2 = 12; }
+            if (EX.Contains("king") || EX.Contains("k_a"))
+            { PlayerCard2 = 13; }
             if (EX.Contains("jack") || EX.Contains("j_a"))
             { PlayerCard2 = 11; }
             if (EX.Contains("ace") || EX.Contains("a_a"))
@@ -317,9 +316,9 @@ namespace IllligalGamblingDens
 
 
             if (EX.Contains("queen") || EX.Contains("q_a"))
-            { PlayerCard3 = 13; }
-            if (EX.Contains("king") || EX.Contains("k_a"))
             { PlayerCard3 = 12; }
+            if (EX.Contains("king") || EX.Contains("k_a"))
+            { PlayerCard3 = 13; }
             if (EX.Contains("jack") || EX.Contains("j_a"))
             { PlayerCard3 = 11; }
             if (EX.Contains("ace") || EX.Contains("a_a"))
@@ -338,45 +337,44 @@ namespace IllligalGamblingDens
 
 
 
-            // A card value is compared after it may already have been doubled by an earlier
-            // community card. So a second community card of the same rank no longer matches, and a
-            // rank shared with two community cards is doubled only once. For example, a 5 with two
-            // community 5s gives 10, not 20.
-            if (CommunityCard1Value == PlayerCard1)
+            // Each community card is compared with the card's own rank, not with a value an
+            // earlier community card has doubled. So a 5 with two community 5s gives 20, and a 5
+            // doubled to 10 is not doubled again by a community 10.
+            if (CommunityCard1Value == GetCardTotal(Card1))
             {
                 PlayerCard1 = PlayerCard1 * 2;
             }
-            if (CommunityCard1Value == PlayerCard2)
+            if (CommunityCard1Value == GetCardTotal(Card2))
             {
                 PlayerCard2 = PlayerCard2 * 2;
             }
-            if (CommunityCard1Value == PlayerCard3)
+            if (CommunityCard1Value == GetCardTotal(Card3))
             {
                 PlayerCard3 = PlayerCard3 * 2;
             }
 
-            if (CommunityCard2Value == PlayerCard1)
+            if (CommunityCard2Value == GetCardTotal(Card1))
             {
                 PlayerCard1 = PlayerCard1 * 2;
             }
-            if (CommunityCard2Value == PlayerCard2)
+            if (CommunityCard2Value == GetCardTotal(Card2))
             {
                 PlayerCard2 = PlayerCard2 * 2;
             }
-            if (CommunityCard2Value == PlayerCard3)
+            if (CommunityCard2Value == GetCardTotal(Card3))
             {
                 PlayerCard3 = PlayerCard3 * 2;
             }
 
-            if (CommunityCard3Value == PlayerCard1)
+            if (CommunityCard3Value == GetCardTotal(Card1))
             {
                 PlayerCard1 = PlayerCard1 * 2;
             }
-            if (CommunityCard3Value == PlayerCard2)
+            if (CommunityCard3Value == GetCardTotal(Card2))
             {
                 PlayerCard2 = PlayerCard2 * 2;
             }
-            if (CommunityCard3Value == PlayerCard3)
+            if (CommunityCard3Value == GetCardTotal(Card3))
             {
                 PlayerCard3 = PlayerCard3 * 2;
             }
@@ -403,9 +401,9 @@ namespace IllligalGamblingDens
             string EX = Card1;
 
             if (EX.Contains("queen") || EX.Contains("q_a"))
-            { PlayerCard1 = 13; }
-            if (EX.Contains("king") || EX.Contains("k_a"))
             { PlayerCard1 = 12; }
+            if (EX.Contains("king") || EX.Contains("k_a"))
+            { PlayerCard1 = 13; }
             if (EX.Contains("jack") || EX.Contains("j_a"))
             { PlayerCard1 = 11; }
             if (EX.Contains("ace") || EX.Contains("a_a"))
@@ -468,7 +466,7 @@ namespace IllligalGamblingDens
         public string GetEnterAnim()
         {
             string AnimName = "sit_enter_left";
-            Random r = new Random();
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             // Next(1, 5) returns 1-4, so all four entry animations can be picked. The initial
             // value only matters if that range changes.
             int RandomNumber = r.Next(1, 5);
@@ -491,7 +489,7 @@ namespace IllligalGamblingDens
         public string GetExitAnim()
         {
             string AnimName = "sit_enter_left";
-            Random r = new Random();
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             // Next(1, 3) returns 1 or 2, so the preset value is always replaced by an exit
             // animation.
             int RandomNumber = r.Next(1, 3);
@@ -505,44 +503,44 @@ namespace IllligalGamblingDens
 
 
         /// <summary>
-        /// SyncScene is a value parameter, so the new scene handle is lost to the caller. The scene
-        /// is placed at the ped's X and Y at the height of Center, facing the ped's heading.
+        /// SyncScene is a ref parameter, so the caller keeps the new scene handle. The scene is
+        /// placed at the ped's X and Y at the height of Center, facing the ped's heading.
         /// </summary>
-        public void PlaySyncAnim(Ped AI, Entity Center, int SyncScene, string dict, string anim)
+        public void PlaySyncAnim(Ped AI, Entity Center, ref int SyncScene, string dict, string anim)
         {
             // The trailing 2 and the flag arguments are passed through unchanged. The same values
             // are used in each PlaySync variant, and they differ only in heading or blend speeds.
             SyncScene = Function.Call<int>(Hash.NETWORK_CREATE_SYNCHRONISED_SCENE, new InputArgument[] { AI.Position.X, AI.Position.Y, Center.Position.Z, 0.0, 0.0, AI.Heading, 2 });
             Function.Call(Hash.NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, 16f, -16f, 0, 1148846080 });
-            // The ped is added both as a ped and as an entity. Note the argument order here is
-            // anim and then dict, the reverse of the ped call above.
-            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, anim, LoadDict(dict), 16f, -16f, 0, 1148846080 });
+            // The ped is added both as a ped and as an entity, with the dict and then the anim in
+            // both calls.
+            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, 16f, -16f, 0, 1148846080 });
 
         }
 
-        public void PlaySyncExitAnim(Ped AI, Entity Center, int SyncScene, string dict, string anim)
+        public void PlaySyncExitAnim(Ped AI, Entity Center, ref int SyncScene, string dict, string anim)
         {
             // The scene heading is turned 40 degrees from the ped's heading for the exit.
             SyncScene = Function.Call<int>(Hash.NETWORK_CREATE_SYNCHRONISED_SCENE, new InputArgument[] { AI.Position.X, AI.Position.Y, Center.Position.Z, 0.0, 0.0, AI.Heading + 40f, 2 });
             Function.Call(Hash.NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, 16f, -16f, 0, 1148846080 });
-            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, anim, LoadDict(dict), 16f, -16f, 0, 1148846080 });
+            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, 16f, -16f, 0, 1148846080 });
         }
 
-        public void PlaySyncAnimReverse(Ped AI, Entity Center, int SyncScene, string dict, string anim)
+        public void PlaySyncAnimReverse(Ped AI, Entity Center, ref int SyncScene, string dict, string anim)
         {
             SyncScene = Function.Call<int>(Hash.NETWORK_CREATE_SYNCHRONISED_SCENE, new InputArgument[] { AI.Position.X, AI.Position.Y, Center.Position.Z, 0.0, 0.0, AI.Heading, 2 });
             // The blend-in and blend-out speeds are swapped in sign compared with PlaySyncAnim.
-            Function.Call(Hash.NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, -16f, 16, 0, 1148846080 });
-            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, anim, LoadDict(dict), -16f, 16, 0, 1148846080 });
+            Function.Call(Hash.NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, -16f, 16f, 0, 1148846080 });
+            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, -16f, 16f, 0, 1148846080 });
         }
 
-        public void PlaySyncAnimRotate180(Ped AI, Entity Center, int SyncScene, string dict, string anim)
+        public void PlaySyncAnimRotate180(Ped AI, Entity Center, ref int SyncScene, string dict, string anim)
         {
 
             // The scene faces opposite the ped's heading.
             SyncScene = Function.Call<int>(Hash.NETWORK_CREATE_SYNCHRONISED_SCENE, new InputArgument[] { AI.Position.X, AI.Position.Y, Center.Position.Z, 0.0, 0.0, AI.Heading - 180, 2 });
             Function.Call(Hash.NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, 16f, -16f, 0, 1148846080 });
-            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, anim, LoadDict(dict), 16f, -16f, 0, 1148846080 });
+            Function.Call(Hash.NETWORK_ADD_ENTITY_TO_SYNCHRONISED_SCENE, new InputArgument[] { AI, SyncScene, LoadDict(dict), anim, 16f, -16f, 0, 1148846080 });
         }
 
         /// <summary>
@@ -568,7 +566,8 @@ namespace IllligalGamblingDens
         /// </summary>
         public string GetRandomCardPlayer()
         {
-            Random r = new Random();
+            // Seeded from a new Guid, so cards dealt in the same tick are drawn apart.
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             List<dynamic> CardProps = new List<dynamic>();
             // Each set holds 52 names, one per rank per suit. Every name matches exactly one rank
             // in the scoring code.

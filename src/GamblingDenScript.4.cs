@@ -15,8 +15,9 @@ namespace IllligalGamblingDens
 
         public string GetRandomCardDealer()
         {
-            // A fresh Random is created on every call and is seeded from the system clock.
-            var _random = new Random();
+            // A fresh Random is created on every call, seeded from a new Guid rather than the
+            // clock, so cards dealt in the same tick are drawn apart.
+            var _random = new Random(Guid.NewGuid().GetHashCode());
             var list = new List<dynamic>();
 
             // PlayerDeck 0 and 1 both choose the standard casino card props, and 2 chooses the
@@ -210,7 +211,7 @@ namespace IllligalGamblingDens
             // hash, so the prompts follow the player's key bindings.
             scaleform.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 22, false), "Begin Assault");
             scaleform.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 202, false), "Cancel");
-            scaleform.CallFunction("ORBITAL_CANNON_CAM", -1);
+            scaleform.CallFunction("DRAW_INSTRUCTIONAL_BUTTONS", -1);
             scaleform.Render2D();
 
         }
@@ -335,7 +336,7 @@ namespace IllligalGamblingDens
             if (playervalue > dealervalue)
             {
                 Game.Player.Money += ((int)bet);
-                Game.Player.Character.Task.PlayAnimation("anim_casino_b@amb@casino@games@threecardpoker@ped_male@engaged@01b@reacts@v01", "reaction_bad_var02", 8.0f, -1, true, -1);
+                Game.Player.Character.Task.PlayAnimation("anim_casino_b@amb@casino@games@threecardpoker@ped_male@engaged@01b@reacts@v01", "reaction_good_var02", 8.0f, -1, true, -1);
 
                 // Sprites and text drawn this way last only one frame, so the result screen is
                 // redrawn each tick for about 100 frames while Wait(1) yields to the game.
@@ -348,7 +349,7 @@ namespace IllligalGamblingDens
             if (playervalue < dealervalue)
             {
                 Game.Player.Money -= ((int)bet);
-                Game.Player.Character.Task.PlayAnimation("anim_casino_b@amb@casino@games@threecardpoker@ped_male@engaged@01b@reacts@v01", "reaction_good_var02", 8.0f, -1, true, -1);
+                Game.Player.Character.Task.PlayAnimation("anim_casino_b@amb@casino@games@threecardpoker@ped_male@engaged@01b@reacts@v01", "reaction_bad_var02", 8.0f, -1, true, -1);
 
                 for (int Loss = 0; Loss < 100; Loss++)
                 {

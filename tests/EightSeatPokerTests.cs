@@ -47,7 +47,7 @@ namespace IllligalGamblingDens.Tests
             Assert.Equal("s_m_y_casino_01", Script._8PlayerGameDealer.ModelName);
             Assert.Equal(8, StandIn.Entities.Count(entity => entity.ModelName == Script.ChairPropModelMain));
             Assert.True(Script.Deck.Exists());
-            Assert.Contains(StandIn.Natives, call => call.StartsWith("NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE #" + Game.Player.Character.Handle + ",") && call.Contains("sit_enter"));
+            Assert.Contains(StandIn.Natives, call => call.StartsWith("NETWORK_ADD_PED_TO_SYNCHRONISED_SCENE #" + Game.Player.Character.Handle + ", " + Script.Scene2 + ",") && call.Contains("sit_enter"));
 
             StandIn.RunFrame(Script);
             Assert.Equal(8, Script.PlayerCards.Count);
@@ -85,9 +85,9 @@ namespace IllligalGamblingDens.Tests
         [Theory]
         [InlineData("vw_prop_cas_card_club_10", "vw_prop_cas_card_spd_10", "vw_prop_cas_card_hrt_02", 10f, 0f, 0f, 800f)]
         [InlineData("vw_prop_cas_card_club_queen", "vw_prop_cas_card_spd_king", "vw_prop_cas_card_hrt_ace", 0f, 0f, 0f, 2184f)]
-        [InlineData("vw_prop_cas_card_club_05", "vw_prop_cas_card_spd_02", "vw_prop_cas_card_hrt_03", 5f, 5f, 0f, 60f)]
+        [InlineData("vw_prop_cas_card_club_05", "vw_prop_cas_card_spd_02", "vw_prop_cas_card_hrt_03", 5f, 5f, 0f, 120f)]
         [InlineData("vw_prop_vw_club_char_j_a", "vw_prop_vw_dia_char_07a", "vw_prop_vw_hrt_char_09a", 0f, 0f, 0f, 693f)]
-        public void GetPlayerTotalMultipliesRanksDoubledOnceByACommunityMatch(string a, string b, string c, float community1, float community2, float community3, float total)
+        public void GetPlayerTotalMultipliesRanksDoubledForEachCommunityMatch(string a, string b, string c, float community1, float community2, float community3, float total)
         {
             Script.CommunityCard1Value = community1;
             Script.CommunityCard2Value = community2;
@@ -108,12 +108,19 @@ namespace IllligalGamblingDens.Tests
             Assert.Equal(1000f, Script._8PlayerGamePoker_PlayerBank);
             Assert.Equal(0f, Script._8PlayerGamePoker_AI7Bank);
             Assert.Equal(1, Script._8PlayerGameStage);
+
+            // A folded seat on the same total is not paid, and a tie pays the pot once.
+            DealHands(700, 100, 200, 300, 400, 500, 700, 700);
+            Script._8PlayerGamePoker_PlayerBank = 0;
+            Script.CheckPokerWin();
+            Assert.Equal(0f, Script._8PlayerGamePoker_AI1Bank);
+            Assert.Equal(1000f, Script._8PlayerGamePoker_AI7Bank + Script._8PlayerGamePoker_PlayerBank);
         }
 
         [Fact]
         public void CheckPokerBuyOutPaysOnlyWhenOneSeatIsLeft()
         {
-            DealHands(100, 200, 300, 400, 500, 600, 700, 800);
+            DealHands(700, 200, 300, 400, 500, 600, 700, 800);
             Script.AI1_SkipTurn = Script.AI2_SkipTurn = Script.AI3_SkipTurn = Script.AI4_SkipTurn = Script.AI5_SkipTurn = true;
             Script.AI6_Bust = true;
             Script.CheckPokerBuyOut();
@@ -124,6 +131,7 @@ namespace IllligalGamblingDens.Tests
             Script.CheckPokerBuyOut();
             Assert.Equal(1000f, Script._8PlayerGamePoker_AI7Bank);
             Assert.Equal(0f, Script._8PlayerGamePoker_PlayerBank);
+            Assert.Equal(0f, Script._8PlayerGamePoker_AI1Bank);
         }
 
         [Theory]
