@@ -239,7 +239,8 @@ namespace IllligalGamblingDens
             if (Prize.Equals("0"))
             {
                 
-                if (getTest.Contains(Prize))
+                // The whole entry or its number must be "0": "Black, 10" or "00" does not count.
+                if (getTest.Equals(Prize) || getTest.EndsWith(" " + Prize))
                 {
                     SetVictory1();
                 }
@@ -273,7 +274,8 @@ namespace IllligalGamblingDens
             {
               
 
-                // place is 0 for every zero result, so it falls into the even branch here.
+                // place is 0 for every zero result, so it falls into the even branch here and
+                // loses, as it does on an even bet.
                 if (place % 2 == 0)
                 {
 
@@ -288,7 +290,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("Even"))
             {
-                if (place % 2 == 0)
+                if (place % 2 == 0 && place != 0)
                 {
                     SetVictory1();
                 }
@@ -317,7 +319,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("2nd Column"))
             {
-                if (place == 3 || place == 6 || place == 9 || place == 12 || place == 15 || place == 18 || place == 21 || place == 24 || place == 27 || place == 30 || place == 33 || place == 36)
+                if (place == 2 || place == 5 || place == 8 || place == 11 || place == 14 || place == 17 || place == 20 || place == 23 || place == 26 || place == 29 || place == 32 || place == 35)
                 {
                     SetVictory1();
                 }
@@ -328,7 +330,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("3rd Column"))
             {
-                if (place == 2 || place == 5 || place == 8 || place == 11 || place == 14 || place == 17 || place == 20 || place == 23 || place == 26 || place == 29 || place == 32 || place == 35)
+                if (place == 3 || place == 6 || place == 9 || place == 12 || place == 15 || place == 18 || place == 21 || place == 24 || place == 27 || place == 30 || place == 33 || place == 36)
                 {
                     SetVictory1();
                 }
@@ -423,7 +425,7 @@ namespace IllligalGamblingDens
             if (Prize.Equals("0"))
             {
                 
-                if (getTest.Contains(Prize))
+                if (getTest.Equals(Prize) || getTest.EndsWith(" " + Prize))
                 {
                     SetVictory2();
                 }
@@ -469,7 +471,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("Even"))
             {
-                if (place % 2 == 0)
+                if (place % 2 == 0 && place != 0)
                 {
                     SetVictory2();
                 }
@@ -497,7 +499,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("2nd Column"))
             {
-                if (place == 3 || place == 6 || place == 9 || place == 12 || place == 15 || place == 18 || place == 21 || place == 24 || place == 27 || place == 30 || place == 33 || place == 36)
+                if (place == 2 || place == 5 || place == 8 || place == 11 || place == 14 || place == 17 || place == 20 || place == 23 || place == 26 || place == 29 || place == 32 || place == 35)
                 {
                     SetVictory2();
                 }
@@ -508,7 +510,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("3rd Column"))
             {
-                if (place == 2 || place == 5 || place == 8 || place == 11 || place == 14 || place == 17 || place == 20 || place == 23 || place == 26 || place == 29 || place == 32 || place == 35)
+                if (place == 3 || place == 6 || place == 9 || place == 12 || place == 15 || place == 18 || place == 21 || place == 24 || place == 27 || place == 30 || place == 33 || place == 36)
                 {
                     SetVictory2();
                 }
@@ -601,7 +603,7 @@ namespace IllligalGamblingDens
             if (Prize.Equals("0"))
             {
                
-                if (getTest.Contains(Prize))
+                if (getTest.Equals(Prize) || getTest.EndsWith(" " + Prize))
                 {
                     SetVictory3();
                 }
@@ -647,7 +649,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("Even"))
             {
-                if (place % 2 == 0)
+                if (place % 2 == 0 && place != 0)
                 {
                     SetVictory3();
                 }
@@ -675,7 +677,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("2nd Column"))
             {
-                if (place == 3 || place == 6 || place == 9 || place == 12 || place == 15 || place == 18 || place == 21 || place == 24 || place == 27 || place == 30 || place == 33 || place == 36)
+                if (place == 2 || place == 5 || place == 8 || place == 11 || place == 14 || place == 17 || place == 20 || place == 23 || place == 26 || place == 29 || place == 32 || place == 35)
                 {
                     SetVictory3();
                 }
@@ -686,7 +688,7 @@ namespace IllligalGamblingDens
 
             else if (Prize.Equals("3rd Column"))
             {
-                if (place == 2 || place == 5 || place == 8 || place == 11 || place == 14 || place == 17 || place == 20 || place == 23 || place == 26 || place == 29 || place == 32 || place == 35)
+                if (place == 3 || place == 6 || place == 9 || place == 12 || place == 15 || place == 18 || place == 21 || place == 24 || place == 27 || place == 30 || place == 33 || place == 36)
                 {
                     SetVictory3();
                 }
@@ -863,6 +865,7 @@ namespace IllligalGamblingDens
 
                 for (int g = 0; g < 100; g++)
                 {
+                    Wait(1);
                     Roulette_GamePassed("Roulette ", "Minor Victory", (int)GainVictory, (int)GainLossed);
                 }
 

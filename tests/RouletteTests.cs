@@ -38,13 +38,14 @@ namespace IllligalGamblingDens.Tests
         private static bool Wins(string label, string drawn)
         {
             int place = drawn.Contains(",") ? int.Parse(drawn.Split(',')[1]) : 0;
+            if (label == "0") return drawn == "0" || drawn.EndsWith(" 0");
             if (label == "00") return drawn.EndsWith("00");
             if (label == "Red" || label == "Black") return drawn.StartsWith(label);
             if (label == "Odd") return place % 2 == 1;
-            if (label == "Even") return place % 2 == 0;
+            if (label == "Even") return place > 0 && place % 2 == 0;
             if (label == "1st Column") return place % 3 == 1;
-            if (label == "2nd Column") return place > 0 && place % 3 == 0;
-            if (label == "3rd Column") return place % 3 == 2;
+            if (label == "2nd Column") return place % 3 == 2;
+            if (label == "3rd Column") return place > 0 && place % 3 == 0;
             if (label == "1st 12") return place >= 1 && place <= 12;
             if (label == "2nd 12") return place >= 13 && place <= 24;
             if (label == "3rd 12") return place >= 25 && place <= 36;
@@ -95,15 +96,19 @@ namespace IllligalGamblingDens.Tests
         [Fact]
         public void EachBetWinsOnTheNumbersOfItsLabel()
         {
-            string[] labels = { "00", "Red", "Black", "Odd", "Even", "1st Column", "2nd Column", "3rd Column", "1st 12", "2nd 12", "3rd 12", "1 to 18", "19 to 36" };
+            string[] labels = { "00", "Red", "Black", "Odd", "1st Column", "2nd Column", "3rd Column", "1st 12", "2nd 12", "3rd 12", "1 to 18", "19 to 36" };
             SitAtTableB();
-            for (int spin = 0; spin < 39; spin++)
+            // "0" and "Even" on every spin, until a ten (10, 20, 30) and a zero have been drawn.
+            bool ten = false, zero = false;
+            for (int spin = 0; spin < 1000 && (spin < 36 || !ten || !zero); spin++)
             {
-                Script.RouletteP1 = labels[(3 * spin) % labels.Length];
-                Script.RouletteP2 = labels[(3 * spin + 1) % labels.Length];
-                Script.RouletteP3 = labels[(3 * spin + 2) % labels.Length];
+                Script.RouletteP1 = "0";
+                Script.RouletteP2 = "Even";
+                Script.RouletteP3 = labels[spin % labels.Length];
                 Script.Roulette_Choose_Num(Script.TableT);
                 string drawn = Drawn();
+                ten = ten || drawn.EndsWith("10") || drawn.EndsWith("20") || drawn.EndsWith("30");
+                zero = zero || drawn == "0" || drawn == "00" || drawn.StartsWith("Green");
                 Assert.True(Wins(Script.RouletteP1, drawn) == (Script.Victory1 == 1), Script.RouletteP1 + " on " + drawn);
                 Assert.True(Wins(Script.RouletteP2, drawn) == (Script.Victory2 == 1), Script.RouletteP2 + " on " + drawn);
                 Assert.True(Wins(Script.RouletteP3, drawn) == (Script.Victory3 == 1), Script.RouletteP3 + " on " + drawn);
@@ -118,6 +123,8 @@ namespace IllligalGamblingDens.Tests
             Script.RouletteBet2 = 200;
             Script.RouletteBet3 = 400;
             bool[] seen = new bool[4];
+            int resultFrom = 0;
+            StandIn.Notified = message => { if (message.StartsWith("V3 : ")) resultFrom = Game.GameTime; };
             for (int spin = 0; spin < 200 && seen.Contains(false); spin++)
             {
                 Script.RouletteP1 = "Even";
@@ -128,8 +135,10 @@ namespace IllligalGamblingDens.Tests
                 int wins = Script.Victory1 + Script.Victory2 + Script.Victory3;
                 float won = Script.Victory1 * 100 + Script.Victory2 * 200 + Script.Victory3 * 400;
                 Assert.Equal(wins >= 2 ? before + won : before - (700 - won), Script.Chips_Amount);
+                Assert.True(Game.GameTime - resultFrom >= 100, wins + " wins: the result shows for 100 frames");
                 seen[wins] = true;
             }
+            StandIn.Notified = null;
             Assert.DoesNotContain(false, seen);
         }
     }
