@@ -286,10 +286,10 @@ namespace IllligalGamblingDens
 
         public float Rotate(float Z)
         {
-            float Rz = 0f;      
+            float Rz = Z;      
             if (Z <= 0f && Z < -90f)
             {
-                Z-= 1;
+                Rz -= 1;
             }
             return Rz;
         }

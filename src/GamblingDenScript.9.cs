@@ -598,6 +598,7 @@ namespace IllligalGamblingDens
                 reelPositionsList.Add(135);
                 reelPositionsList.Add(150);
                 reelPositionsList.Add(-177);
+                reelPositionsList.Add(-155);
                 reelPositionsList.Add(-134);
                 reelPositionsList.Add(-110);
                 reelPositionsList.Add(-89);
@@ -617,7 +618,7 @@ namespace IllligalGamblingDens
                 // Distance is plain subtraction with no wrap at ±180, so 179 snaps to 150 (29
                 // away) rather than -177 (4 away round the rim). OrderBy is stable, so a tie goes
                 // to the stop added first: 125 is 10 from both 115 and 135 and returns 115. The
-                // list always holds fifteen entries, so First never throws.
+                // list always holds sixteen entries, so First never throws.
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();
             }
             if (Machine.Equals("vw_prop_casino_slot_02a"))
@@ -625,21 +626,22 @@ namespace IllligalGamblingDens
 
                 List<int> reelPositionsList = new List<int>();
 
-                reelPositionsList.Add(115);
-                reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
+                reelPositionsList.Add(114);
+                reelPositionsList.Add(137);
+                reelPositionsList.Add(165);
                 reelPositionsList.Add(-177);
+                reelPositionsList.Add(-153);
                 reelPositionsList.Add(-134);
-                reelPositionsList.Add(-110);
-                reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
+                reelPositionsList.Add(-109);
+                reelPositionsList.Add(-87);
+                reelPositionsList.Add(-65);
                 reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
+                reelPositionsList.Add(-20);
                 reelPositionsList.Add(4);
-                reelPositionsList.Add(25);
-                reelPositionsList.Add(46);
-                reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(24);
+                reelPositionsList.Add(45);
+                reelPositionsList.Add(70);
+                reelPositionsList.Add(92);
                 int number = (int)reelR;
 
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();
@@ -650,21 +652,22 @@ namespace IllligalGamblingDens
 
                 List<int> reelPositionsList = new List<int>();
 
-                reelPositionsList.Add(115);
-                reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
+                reelPositionsList.Add(114);
+                reelPositionsList.Add(136);
+                reelPositionsList.Add(158);
                 reelPositionsList.Add(-177);
+                reelPositionsList.Add(-155);
                 reelPositionsList.Add(-134);
-                reelPositionsList.Add(-110);
+                reelPositionsList.Add(-112);
                 reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
+                reelPositionsList.Add(-65);
                 reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
-                reelPositionsList.Add(4);
+                reelPositionsList.Add(-20);
+                reelPositionsList.Add(3);
                 reelPositionsList.Add(25);
-                reelPositionsList.Add(46);
-                reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(45);
+                reelPositionsList.Add(70);
+                reelPositionsList.Add(92);
                 int number = (int)reelR;
 
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();
@@ -676,21 +679,22 @@ namespace IllligalGamblingDens
 
                 List<int> reelPositionsList = new List<int>();
 
-                reelPositionsList.Add(115);
+                reelPositionsList.Add(114);
                 reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
+                reelPositionsList.Add(159);
                 reelPositionsList.Add(-177);
-                reelPositionsList.Add(-134);
+                reelPositionsList.Add(-155);
+                reelPositionsList.Add(-135);
                 reelPositionsList.Add(-110);
-                reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
+                reelPositionsList.Add(-88);
+                reelPositionsList.Add(-65);
                 reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
-                reelPositionsList.Add(4);
+                reelPositionsList.Add(-20);
+                reelPositionsList.Add(3);
                 reelPositionsList.Add(25);
-                reelPositionsList.Add(46);
-                reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(45);
+                reelPositionsList.Add(70);
+                reelPositionsList.Add(92);
                 int number = (int)reelR;
 
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();
@@ -704,19 +708,20 @@ namespace IllligalGamblingDens
 
                 reelPositionsList.Add(115);
                 reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
+                reelPositionsList.Add(160);
                 reelPositionsList.Add(-177);
+                reelPositionsList.Add(-155);
                 reelPositionsList.Add(-134);
-                reelPositionsList.Add(-110);
+                reelPositionsList.Add(-111);
                 reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
-                reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
-                reelPositionsList.Add(4);
+                reelPositionsList.Add(-65);
+                reelPositionsList.Add(-42);
+                reelPositionsList.Add(-20);
+                reelPositionsList.Add(3);
                 reelPositionsList.Add(25);
                 reelPositionsList.Add(46);
-                reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(70);
+                reelPositionsList.Add(92);
                 int number = (int)reelR;
 
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();
@@ -730,19 +735,20 @@ namespace IllligalGamblingDens
 
                 reelPositionsList.Add(115);
                 reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
+                reelPositionsList.Add(160);
                 reelPositionsList.Add(-177);
-                reelPositionsList.Add(-134);
+                reelPositionsList.Add(-155);
+                reelPositionsList.Add(-135);
                 reelPositionsList.Add(-110);
-                reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
-                reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
-                reelPositionsList.Add(4);
+                reelPositionsList.Add(-88);
+                reelPositionsList.Add(-65);
+                reelPositionsList.Add(-43);
+                reelPositionsList.Add(-20);
+                reelPositionsList.Add(3);
                 reelPositionsList.Add(25);
-                reelPositionsList.Add(46);
+                reelPositionsList.Add(47);
                 reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(92);
                 int number = (int)reelR;
 
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();
@@ -755,21 +761,22 @@ namespace IllligalGamblingDens
 
                 List<int> reelPositionsList = new List<int>();
 
-                reelPositionsList.Add(115);
-                reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
-                reelPositionsList.Add(-177);
-                reelPositionsList.Add(-134);
+                reelPositionsList.Add(114);
+                reelPositionsList.Add(136);
+                reelPositionsList.Add(160);
+                reelPositionsList.Add(-178);
+                reelPositionsList.Add(-155);
+                reelPositionsList.Add(-135);
                 reelPositionsList.Add(-110);
                 reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
-                reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
-                reelPositionsList.Add(4);
+                reelPositionsList.Add(-64);
+                reelPositionsList.Add(-55);
+                reelPositionsList.Add(-19);
+                reelPositionsList.Add(3);
                 reelPositionsList.Add(25);
-                reelPositionsList.Add(46);
-                reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(45);
+                reelPositionsList.Add(68);
+                reelPositionsList.Add(92);
 
 
                 int number = (int)reelR;
@@ -782,21 +789,22 @@ namespace IllligalGamblingDens
 
                 List<int> reelPositionsList = new List<int>();
 
-                reelPositionsList.Add(115);
-                reelPositionsList.Add(135);
-                reelPositionsList.Add(150);
+                reelPositionsList.Add(114);
+                reelPositionsList.Add(137);
+                reelPositionsList.Add(160);
                 reelPositionsList.Add(-177);
-                reelPositionsList.Add(-134);
+                reelPositionsList.Add(-155);
+                reelPositionsList.Add(-135);
                 reelPositionsList.Add(-110);
-                reelPositionsList.Add(-89);
-                reelPositionsList.Add(-66);
+                reelPositionsList.Add(-88);
+                reelPositionsList.Add(-65);
                 reelPositionsList.Add(-44);
-                reelPositionsList.Add(-22);
-                reelPositionsList.Add(4);
+                reelPositionsList.Add(-20);
+                reelPositionsList.Add(3);
                 reelPositionsList.Add(25);
-                reelPositionsList.Add(46);
-                reelPositionsList.Add(71);
-                reelPositionsList.Add(91);
+                reelPositionsList.Add(47);
+                reelPositionsList.Add(70);
+                reelPositionsList.Add(92);
                 int number = (int)reelR;
 
                 closestvalue = reelPositionsList.OrderBy(item => Math.Abs(number - item)).First();

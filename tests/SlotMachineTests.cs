@@ -73,6 +73,22 @@ namespace IllligalGamblingDens.Tests
         }
 
         [Theory]
+        [InlineData(-155f, Knights, "Bell")]
+        [InlineData(165f, "vw_prop_casino_slot_02a", "Bolt")]
+        [InlineData(-55f, "vw_prop_casino_slot_07a", "Cherry")]
+        public void AReelSnappedByGetClosestReadsTheSymbolOfItsOwnMachinesStop(float angle, string machine, string symbol)
+        {
+            Assert.Equal(symbol, Script.GetLandedOn(Script.GetClosest(angle, machine), machine));
+        }
+
+        [Fact]
+        public void RotateTurnsAnAngleBelowMinus90OnByOneDegree()
+        {
+            Assert.Equal(-101f, Script.Rotate(-100f));
+            Assert.Equal(-45f, Script.Rotate(-45f));
+        }
+
+        [Theory]
         [InlineData(120f, Knights, "Fruit")]
         [InlineData(120.5f, Knights, "")]
         [InlineData(-20f, "vw_prop_casino_slot_03a", "WaterMelon")]
