@@ -16,7 +16,7 @@ namespace IllligalGamblingDens
         /// </summary>
         public void SetRandomOutfit2(Ped Dancer)
         {
-            Random r = new Random();
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             if (Dancer.Gender == Gender.Female)
             {
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 0, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 0)), 0, 0);
@@ -86,9 +86,8 @@ namespace IllligalGamblingDens
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 3)), r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_TEXTURE_VARIATIONS, Dancer, 3)), 0);
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 8, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 8)), r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_TEXTURE_VARIATIONS, Dancer, 8)), 0);
 
-                // These checks run in order and each reads the current drawable. Any branch for 0
-                // to 4 sets it to 5, so the branch for 5 then runs as well and picks texture 0 or
-                // 1 again. Only a starting value of 6 keeps its own texture range.
+                // An else-chain on the drawable just picked: only the branch for it runs, so each
+                // starting value keeps its own texture range for drawable 5.
                 if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 0)
                 {
                     // Picks texture 0 to 3 for drawable 5.
@@ -97,40 +96,40 @@ namespace IllligalGamblingDens
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 1)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 1)
                 {
                     int randomtop2 = r.Next(0, 3);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop2, 0);
 
                 }
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 2)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 2)
                 {
                     int randomtop3 = r.Next(0, 3);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop3, 0);
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 3)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 3)
                 {
                     int randomtop4 = r.Next(0, 3);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop4, 0);
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 4)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 4)
                 {
                     int randomtop5 = r.Next(0, 2);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop5, 0);
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 5)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 5)
                 {
                     int randomtop6 = r.Next(0, 2);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop6, 0);
 
                 }
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 6)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 6)
                 {
                     int randomtop7 = r.Next(0, 2);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop7, 0);
@@ -167,8 +166,8 @@ namespace IllligalGamblingDens
         /// </summary>
         public float GetRandomfloat(int minimum, int maximum)
         {
-            // Time-seeded, so calls in quick succession can return the same number.
-            Random r = new Random();
+            // Seeded from a new Guid rather than the clock, so calls in quick succession differ.
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             int number = r.Next(minimum, maximum);
             float randomnumber = number / 1000f;
             return randomnumber;
@@ -211,7 +210,7 @@ namespace IllligalGamblingDens
         /// </summary>
         public void SetRandomOutfit(Ped Dancer)
         {
-            Random r = new Random();
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             if (Dancer.Gender == Gender.Female)
             {
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 0, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 0)), 0, 0);
@@ -267,8 +266,8 @@ namespace IllligalGamblingDens
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 2, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 2)), r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_TEXTURE_VARIATIONS, Dancer, 2)), 0);
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 3)), r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_TEXTURE_VARIATIONS, Dancer, 3)), 0);
                 Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 8, r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_DRAWABLE_VARIATIONS, Dancer, 8)), r.Next(0, Function.Call<int>(Hash.GET_NUMBER_OF_PED_TEXTURE_VARIATIONS, Dancer, 8)), 0);
-                // Checked in order as in SetRandomOutfit2. After an earlier branch sets drawable
-                // 5, the branch for 5 runs too and picks texture 0 or 1.
+                // An else-chain as in SetRandomOutfit2, so only the branch for the drawable just
+                // picked runs.
                 if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 0)
                 {
                     int randomtop = r.Next(0, 4);
@@ -276,40 +275,40 @@ namespace IllligalGamblingDens
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 1)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 1)
                 {
                     int randomtop2 = r.Next(0, 3);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop2, 0);
 
                 }
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 2)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 2)
                 {
                     int randomtop3 = r.Next(0, 3);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop3, 0);
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 3)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 3)
                 {
                     int randomtop4 = r.Next(0, 3);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop4, 0);
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 4)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 4)
                 {
                     int randomtop5 = r.Next(0, 2);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop5, 0);
 
                 }
 
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 5)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 5)
                 {
                     int randomtop6 = r.Next(0, 2);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop6, 0);
 
                 }
-                if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 6)
+                else if (Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Dancer, 3) == 6)
                 {
                     int randomtop7 = r.Next(0, 2);
                     Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Dancer, 3, 5, randomtop7, 0);
