@@ -209,8 +209,8 @@ namespace IllligalGamblingDens
             scaleform.CallFunction("CREATE_CONTAINER");
             // The button text is fetched from the game for each control id through the native
             // hash, so the prompts follow the player's key bindings.
-            scaleform.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 22, false), "Begin Assault");
-            scaleform.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 202, false), "Cancel");
+            scaleform.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 22, false), "Begin Assault");
+            scaleform.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 202, false), "Cancel");
             scaleform.CallFunction("DRAW_INSTRUCTIONAL_BUTTONS", -1);
             scaleform.Render2D();
 
@@ -790,9 +790,9 @@ namespace IllligalGamblingDens
             scaleform2.CallFunction("CLEAR_ALL");
             scaleform2.CallFunction("TOGGLE_MOUSE_BUTTONS", 0);
             scaleform2.CallFunction("CREATE_CONTAINER");
-            scaleform2.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x33, false), E);
-            scaleform2.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x2C, false), Q);
-            scaleform2.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x50, false), R);
+            scaleform2.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x33, false), E);
+            scaleform2.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x2C, false), Q);
+            scaleform2.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x50, false), R);
             scaleform2.CallFunction("DRAW_INSTRUCTIONAL_BUTTONS", -1);
             scaleform2.Render2D();
 
@@ -811,9 +811,9 @@ namespace IllligalGamblingDens
             scaleform2.CallFunction("CLEAR_ALL");
             scaleform2.CallFunction("TOGGLE_MOUSE_BUTTONS", 0);
             scaleform2.CallFunction("CREATE_CONTAINER");
-            scaleform2.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x33, false), E);
-            scaleform2.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x3A, false), G);
-            scaleform2.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x2C, false), Q);
+            scaleform2.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x33, false), E);
+            scaleform2.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x3A, false), G);
+            scaleform2.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x2C, false), Q);
             scaleform2.CallFunction("DRAW_INSTRUCTIONAL_BUTTONS", -1);
             scaleform2.Render2D();
 
@@ -834,10 +834,10 @@ namespace IllligalGamblingDens
             scaleform2.CallFunction("CLEAR_ALL");
             scaleform2.CallFunction("TOGGLE_MOUSE_BUTTONS", 0);
             scaleform2.CallFunction("CREATE_CONTAINER");
-            scaleform2.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x33, false), E);
-            scaleform2.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x3A, false), G);
-            scaleform2.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x2C, false), Q);
-            scaleform2.CallFunction("SET_DATA_SLOT", 3, Function.Call<string>(GTA.Native.Hash._0x0499D7B09FC9B407, 2, 0x2D, false), R);
+            scaleform2.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x33, false), E);
+            scaleform2.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x3A, false), G);
+            scaleform2.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x2C, false), Q);
+            scaleform2.CallFunction("SET_DATA_SLOT", 3, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 0x2D, false), R);
             scaleform2.CallFunction("DRAW_INSTRUCTIONAL_BUTTONS", -1); 
             scaleform2.Render2D();
 

@@ -32,7 +32,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					51,
@@ -43,7 +43,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				1,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					58,
@@ -54,7 +54,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				2,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					44,
@@ -65,7 +65,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				3,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					45,
@@ -76,7 +76,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				4,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					73,
@@ -112,7 +112,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					44,
@@ -143,7 +143,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					58,
@@ -154,7 +154,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				1,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					44,
@@ -187,7 +187,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					51,
@@ -199,7 +199,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				1,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					44,
@@ -237,7 +237,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					51,
@@ -249,7 +249,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				1,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					44,
@@ -280,7 +280,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					51,
@@ -291,7 +291,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				1,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					58,
@@ -429,7 +429,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				0,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					51,
@@ -442,7 +442,7 @@ namespace IllligalGamblingDens
 			scaleform.CallFunction("SET_DATA_SLOT", new object[]
 			{
 				1,
-				Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+				Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				{
 					2,
 					44,
@@ -472,7 +472,7 @@ namespace IllligalGamblingDens
 				// Marker Pos" hint in slot 5.
 				scaleform.CallFunction("SET_DATA_SLOT", new object[]
 				{4,
-					Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+					Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 					{
 					 2,
 					 175,
@@ -485,7 +485,7 @@ namespace IllligalGamblingDens
 				scaleform.CallFunction("SET_DATA_SLOT", new object[]
 				{
 					5,
-					Function.Call<string>((Hash)0x0499D7B09FC9B407, new InputArgument[]
+					Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, new InputArgument[]
 				   {
 					2,
 					174,

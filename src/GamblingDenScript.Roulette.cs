@@ -918,18 +918,18 @@ namespace IllligalGamblingDens
 
             // The native returns the on-screen button string for a control in group 2. The slot
             // index sets the order of the hints.
-            sf_instructions.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 51, 0), "Quit Roulette");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 51, 0), "Quit Roulette");
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 44, 0), "Procced");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 44, 0), "Procced");
 
 
             // Stake values are read when the hint is built, so changes show on the next frame.
-            sf_instructions.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 80, 0), " Set Green Bet " + RouletteBet1.ToString() + "c -->");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 2, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 80, 0), " Set Green Bet " + RouletteBet1.ToString() + "c -->");
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 3, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 58, 0), " Set Blue Bet " + RouletteBet2.ToString() + "c -->");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 3, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 58, 0), " Set Blue Bet " + RouletteBet2.ToString() + "c -->");
 
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 4, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 75, 0), " Set Red Bet " + RouletteBet3.ToString() + "c -->");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 4, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 75, 0), " Set Red Bet " + RouletteBet3.ToString() + "c -->");
 
             sf_instructions.CallFunction("DRAW_INSTRUCTIONAL_BUTTONS", -1);
 
@@ -954,9 +954,9 @@ namespace IllligalGamblingDens
             sf_instructions.CallFunction("CREATE_CONTAINER");
 
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 51, 0), "Quit Roulette");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 51, 0), "Quit Roulette");
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 44, 0), "Spin wheel");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 44, 0), "Spin wheel");
 
 
 
@@ -984,9 +984,9 @@ namespace IllligalGamblingDens
             sf_instructions.CallFunction("CREATE_CONTAINER");
 
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 51, 0), "Quit Roulette");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 0, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 51, 0), "Quit Roulette");
 
-            sf_instructions.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash._0x0499D7B09FC9B407, 2, 58, 0), "Play Again");
+            sf_instructions.CallFunction("SET_DATA_SLOT", 1, Function.Call<string>(Hash.GET_CONTROL_INSTRUCTIONAL_BUTTONS_STRING, 2, 58, 0), "Play Again");
 
 
 
