@@ -3,12 +3,8 @@ using GTA.Math;
 using GTA.Native;
 using System;
 using System.Collections.Generic;
-using System.Security.Policy;
 using System.Drawing;
 using NativeUI;
-using System.Windows.Forms;
-using static IllligalGamblingDens.GamblingDenScript;
-using System.Windows.Forms.VisualStyles;
 using Font = GTA.Font;
 
 namespace IllligalGamblingDens

@@ -5,8 +5,6 @@ using NativeUI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using static GTA.Script;
 
 
 namespace IllligalGamblingDens

@@ -1,9 +1,7 @@
 using GTA;
 using GTA.Math;
 using System;
-using System.Windows.Forms;
 using GTA.Native;
-using System.Drawing.Imaging;
 
 namespace IllligalGamblingDens
 {

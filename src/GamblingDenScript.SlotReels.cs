@@ -1,9 +1,7 @@
 using System;
 using GTA;
 using GTA.Math;
-using System.Windows.Forms;
 using NativeUI;
-using System.Timers;
 
 namespace IllligalGamblingDens
 {
