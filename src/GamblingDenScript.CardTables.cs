@@ -233,7 +233,7 @@ namespace IllligalGamblingDens
             {
                 Game.Player.Money += ((int)bet);
                 Game.Player.Character.Task.PlayAnimation("anim_casino_b@amb@casino@games@blackjack@ped_female@engaged@01b@reacts@v01", "reaction_terrible", 8.0f, -1, true, -1);
-                for (int Fail = 0; Fail < 100; Fail++)
+                for (int Win = 0; Win < 100; Win++)
                 {
                     GamePassed("BlackJack", (int)bet);
                     Wait(1);
@@ -340,7 +340,7 @@ namespace IllligalGamblingDens
 
                 // Sprites and text drawn this way last only one frame, so the result screen is
                 // redrawn each tick for about 100 frames while Wait(1) yields to the game.
-                for (int Loss = 0; Loss < 100; Loss++)
+                for (int Win = 0; Win < 100; Win++)
                 {
                     GamePassed("3 Card Poker", (int)bet);
                     Wait(1);

@@ -362,10 +362,10 @@ namespace IllligalGamblingDens
         /// physics so it doesn't float where it was spawned. LOD distance 200 keeps the chip drawn
         /// from across the room.
         /// </summary>
-        public void SetPropCanFall(Prop F)
+        public void SetPropCanFall(Prop Chip)
         {
 
-            F.HasGravity = true; F.FreezePosition = false; F.LodDistance = 200; F.ApplyForce(Vector3.WorldDown);
+            Chip.HasGravity = true; Chip.FreezePosition = false; Chip.LodDistance = 200; Chip.ApplyForce(Vector3.WorldDown);
 
         }
 
@@ -374,7 +374,7 @@ namespace IllligalGamblingDens
         /// rebuild the pot after a refresh, and it continues from the current StackChip and
         /// StackChipHeight.
         /// </summary>
-        public void ReRunBet(float P)
+        public void ReRunBet(float Amount)
         {
 
 
@@ -384,7 +384,7 @@ namespace IllligalGamblingDens
             float rand2 = R.Next(0, 10) / 100f;
 
 
-            float amt = P;
+            float amt = Amount;
 
             try
             {

@@ -19,7 +19,7 @@ namespace IllligalGamblingDens
         /// </summary>
         public void Roulette_Choose_Num(Prop Table)
         {
-            int zerotoFail = 0;
+            int ExitNumber = 0;
             Function.Call(Hash.PLAY_ENTITY_ANIM, Table, "loop_wheel", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 20.0f, false, true, 0, 0f, 8);
             // Reset every spin, because each SetVictory call only ever raises a flag and the
             // totals below count flags still set from a previous spin.
@@ -75,7 +75,7 @@ namespace IllligalGamblingDens
             numsPicked.Add("Green , 0");
             numsPicked.Add("Green , 00");
 
-            string getTest = "";
+            string PickedNumber = "";
             float currentSpins = 0;
 
 
@@ -129,7 +129,7 @@ namespace IllligalGamblingDens
 
 
 
-                    getTest = numsPicked[rnd.Next(0, numsPicked.Count)].ToString();
+                    PickedNumber = numsPicked[rnd.Next(0, numsPicked.Count)].ToString();
                     // At 0.25 per pick and a threshold of 70 to 100, the inner loop breaks only
                     // after at least 280 picks, about 7 full passes over the 39 entries. The last
                     // pick wins.
@@ -148,7 +148,7 @@ namespace IllligalGamblingDens
                 }
 
             }
-            DisplayHelpTextThisFrameNoSound("Number : " + getTest);
+            DisplayHelpTextThisFrameNoSound("Number : " + PickedNumber);
 
 
 
@@ -158,7 +158,7 @@ namespace IllligalGamblingDens
 
             int Corenumber = 0;
            
-            if (getTest.Contains(","))
+            if (PickedNumber.Contains(","))
             {
 
              
@@ -166,7 +166,7 @@ namespace IllligalGamblingDens
                 {
                     // " 0" and " 00" after "Green ," both parse to 0 because Int32.Parse accepts
                     // leading spaces. So both green entries land in the zero branch.
-                    string[] split = getTest.Split(',');
+                    string[] split = PickedNumber.Split(',');
                     CoreColor = split[0];
                     string str2 = split[1];
                     Corenumber = Int32.Parse(str2);
@@ -175,20 +175,20 @@ namespace IllligalGamblingDens
                     {
 
                         // A 0 result has no single exit animation. A coin flip chooses the "37" or
-                        // "38" wheel/ball exit, and zerotoFail remembers it so the ball exit can
+                        // "38" wheel/ball exit, and ExitNumber remembers it so the ball exit can
                         // be replayed after the result.
                         int rndNum = rnd.Next(0, 100);
 
                         if (rndNum < 50)
                         {
-                            zerotoFail = 37;
+                            ExitNumber = 37;
                             Function.Call(Hash.PLAY_ENTITY_ANIM, Table, "exit_37_wheel", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 100.0f, false, true, 0, 0f, 2);
                             Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_37_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
                         }
 
                         if (rndNum >= 50)
                         {
-                            zerotoFail = 38;
+                            ExitNumber = 38;
                             Function.Call(Hash.PLAY_ENTITY_ANIM, Table, "exit_38_wheel", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 100.0f, false, true, 0, 0f, 2);
                             Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_38_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
                         }
@@ -198,7 +198,7 @@ namespace IllligalGamblingDens
                     {
                         // Non-zero numbers map directly to animation names "exit_N_wheel" and
                         // "exit_N_ball".
-                        zerotoFail = Corenumber;
+                        ExitNumber = Corenumber;
                         Function.Call(Hash.PLAY_ENTITY_ANIM, Table, "exit_"+Corenumber.ToString()+"_wheel", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 100.0f, false, true, 0, 0f, 2);
                         Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+Corenumber.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
 
@@ -216,7 +216,7 @@ namespace IllligalGamblingDens
             }
 
 
-            UI.Notify("Current " + getTest);
+            UI.Notify("Current " + PickedNumber);
 
 
 
@@ -238,7 +238,7 @@ namespace IllligalGamblingDens
             {
                 
                 // The whole entry or its number must be "0": "Black, 10" or "00" does not count.
-                if (getTest.Equals(Prize) || getTest.EndsWith(" " + Prize))
+                if (PickedNumber.Equals(Prize) || PickedNumber.EndsWith(" " + Prize))
                 {
                     SetVictory1();
                 }
@@ -247,7 +247,7 @@ namespace IllligalGamblingDens
 
             if (Prize.Equals("00"))
             {
-                if (getTest.Contains(Prize))
+                if (PickedNumber.Contains(Prize))
                 {
                     SetVictory1();
                 }
@@ -259,7 +259,7 @@ namespace IllligalGamblingDens
             // place.
             if (Prize.Equals("Black") || Prize.Equals("Red"))
             {
-                if (getTest.Contains(Prize))
+                if (PickedNumber.Contains(Prize))
                 {
                     SetVictory1();
                 }
@@ -423,7 +423,7 @@ namespace IllligalGamblingDens
             if (Prize.Equals("0"))
             {
                 
-                if (getTest.Equals(Prize) || getTest.EndsWith(" " + Prize))
+                if (PickedNumber.Equals(Prize) || PickedNumber.EndsWith(" " + Prize))
                 {
                     SetVictory2();
                 }
@@ -432,7 +432,7 @@ namespace IllligalGamblingDens
 
             if (Prize.Equals("00"))
             {
-                if (getTest.Contains(Prize))
+                if (PickedNumber.Contains(Prize))
                 {
                     SetVictory2();
                 }
@@ -442,7 +442,7 @@ namespace IllligalGamblingDens
 
             if (Prize.Equals("Black") || Prize.Equals("Red"))
             {
-                if (getTest.Contains(Prize))
+                if (PickedNumber.Contains(Prize))
                 {
                     SetVictory2();
                 }
@@ -601,7 +601,7 @@ namespace IllligalGamblingDens
             if (Prize.Equals("0"))
             {
                
-                if (getTest.Equals(Prize) || getTest.EndsWith(" " + Prize))
+                if (PickedNumber.Equals(Prize) || PickedNumber.EndsWith(" " + Prize))
                 {
                     SetVictory3();
                 }
@@ -610,7 +610,7 @@ namespace IllligalGamblingDens
 
             if (Prize.Equals("00"))
             {
-                if (getTest.Contains(Prize))
+                if (PickedNumber.Contains(Prize))
                 {
                     SetVictory3();
                 }
@@ -620,7 +620,7 @@ namespace IllligalGamblingDens
 
             if (Prize.Equals("Black") || Prize.Equals("Red"))
             {
-                if (getTest.Contains(Prize))
+                if (PickedNumber.Contains(Prize))
                 {
                     SetVictory3();
                 }
@@ -819,7 +819,7 @@ namespace IllligalGamblingDens
                 Wait(1);
                 // Replays the ball exit recorded earlier so the ball rests on the drawn number
                 // while the result screen shows.
-                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+zerotoFail.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
+                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+ExitNumber.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
 
 
 
@@ -838,7 +838,7 @@ namespace IllligalGamblingDens
             if (Sum == 1)
             {
                 Wait(1);
-                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+zerotoFail.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
+                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+ExitNumber.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
 
 
 
@@ -859,7 +859,7 @@ namespace IllligalGamblingDens
             if (Sum == 2)
             {
                 Wait(1);
-                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+zerotoFail.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
+                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+ExitNumber.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
 
                 for (int g = 0; g < 100; g++)
                 {
@@ -873,7 +873,7 @@ namespace IllligalGamblingDens
 
             if (Sum == 3)
             {
-                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+zerotoFail.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
+                Function.Call(Hash.PLAY_ENTITY_ANIM, Ball, "exit_"+ExitNumber.ToString()+"_ball", LoadDict("anim_casino_b@amb@casino@games@roulette@table"), 10.0f, false, true, 0, 0f, 2);
 
 
 
