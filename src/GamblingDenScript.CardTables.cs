@@ -781,8 +781,6 @@ namespace IllligalGamblingDens
         /// </summary>
         public void Show_RQE(string R, string Q, string E)
         {
-            SizeF res = UIMenu.GetScreenResolutionMantainRatio();
-            int screenw = Convert.ToInt32(res.Width / 2);
             // The scaleform is created and loaded anew on each call, and it has to be drawn every
             // frame for the prompts to stay visible.
             var scaleform2 = new Scaleform(1);
@@ -804,8 +802,6 @@ namespace IllligalGamblingDens
         /// </summary>
         public void Show_EGQ(string E, string G, string Q)
         {
-            SizeF res = UIMenu.GetScreenResolutionMantainRatio();
-            int screenw = Convert.ToInt32(res.Width / 2);
             var scaleform2 = new Scaleform(1);
             scaleform2.Load("instructional_buttons");
             scaleform2.CallFunction("CLEAR_ALL");
@@ -827,8 +823,6 @@ namespace IllligalGamblingDens
         /// </summary>
         public void Show_EGQR(string E, string G, string Q, string R)
         {
-            SizeF res = UIMenu.GetScreenResolutionMantainRatio();
-            int screenw = Convert.ToInt32(res.Width / 2);
             var scaleform2 = new Scaleform(1);
             scaleform2.Load("instructional_buttons");
             scaleform2.CallFunction("CLEAR_ALL");

@@ -3,8 +3,6 @@ using GTA;
 using GTA.Native;
 using GTA.Math;
 using Control = GTA.Control;
-using NativeUI;
-using System.Drawing;
 
 namespace IllligalGamblingDens
 {
@@ -143,8 +141,6 @@ namespace IllligalGamblingDens
         /// </summary>
         public void SetBet_SlotMachine()
         {
-            SizeF res = UIMenu.GetScreenResolutionMantainRatio();
-            int screen_w = System.Convert.ToInt32(res.Width / 2);
             Scaleform Scaleform = new Scaleform(1);
             Scaleform.Load("instructional_buttons");
             Scaleform.CallFunction("CLEAR_ALL");

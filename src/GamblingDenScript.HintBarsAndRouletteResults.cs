@@ -17,8 +17,6 @@ namespace IllligalGamblingDens
 		/// </summary>
 		public void Show_EGQRX(string E, string G, string Q, string R, string X)
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");
 			// CLEAR_ALL runs before any SET_DATA_SLOT so no slot from an earlier layout stays on
@@ -99,8 +97,6 @@ namespace IllligalGamblingDens
 		/// </summary>
 		public void Show_Q(string Q)
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");
 			scaleform.CallFunction("CLEAR_ALL", new object[0]);
@@ -130,8 +126,6 @@ namespace IllligalGamblingDens
 
 		public void Show_GQ(string G, string Q)
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");
 			scaleform.CallFunction("CLEAR_ALL", new object[0]);
@@ -172,8 +166,6 @@ namespace IllligalGamblingDens
 		public void Show_EQ(string E, string Q)
 
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");
@@ -222,8 +214,6 @@ namespace IllligalGamblingDens
 		public void Show_EQ_Chips(string E, string Q)
 
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");
@@ -267,8 +257,6 @@ namespace IllligalGamblingDens
 
 		public void Show_EG(string E, string G)
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");
 			scaleform.CallFunction("CLEAR_ALL", new object[0]);
@@ -410,8 +398,6 @@ namespace IllligalGamblingDens
 		/// </summary>
 		public void ShowRouletteOptions(Prop Table)
 		{
-			SizeF screen = UIMenu.GetScreenResolutionMantainRatio();
-			int screenw = Convert.ToInt32(screen.Width / 2f);
 
 			Scaleform scaleform = new Scaleform(1);
 			scaleform.Load("instructional_buttons");

@@ -46,10 +46,9 @@ namespace IllligalGamblingDens
             if (!Player_Bust && !Player_SkipTurn)
                 ScoreList.Add(PlayerTotal);
 
-            float MaxValue = 0;
             // Throws if every seat is bust or skipping, since ScoreList is then empty and index 0
             // does not exist.
-            MaxValue = ScoreList[0];
+            float MaxValue = ScoreList[0];
 
             // With two or more seats still in, nothing is paid and the stage stays unchanged, so a
             // later call has to settle the hand.

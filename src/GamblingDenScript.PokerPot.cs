@@ -89,12 +89,6 @@ namespace IllligalGamblingDens
         {
 
 
-            Random R = new Random();
-
-            float rand = R.Next(0, 10) / 100f;
-            float rand2 = R.Next(0, 10) / 100f;
-
-
             // This is a float working copy that is counted down. The caller's pot value is never
             // changed here.
             float amt = Amount;
@@ -376,12 +370,6 @@ namespace IllligalGamblingDens
         /// </summary>
         public void ReRunBet(float Amount)
         {
-
-
-            Random R = new Random();
-
-            float rand = R.Next(0, 10) / 100f;
-            float rand2 = R.Next(0, 10) / 100f;
 
 
             float amt = Amount;

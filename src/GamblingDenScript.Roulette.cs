@@ -154,8 +154,6 @@ namespace IllligalGamblingDens
 
 
 
-            string CoreColor = "";
-
             int Corenumber = 0;
            
             if (PickedNumber.Contains(","))
@@ -167,9 +165,7 @@ namespace IllligalGamblingDens
                     // " 0" and " 00" after "Green ," both parse to 0 because Int32.Parse accepts
                     // leading spaces. So both green entries land in the zero branch.
                     string[] split = PickedNumber.Split(',');
-                    CoreColor = split[0];
-                    string str2 = split[1];
-                    Corenumber = Int32.Parse(str2);
+                    Corenumber = Int32.Parse(split[1]);
 
                     if(Corenumber == -0 || Corenumber == 0)
                     {

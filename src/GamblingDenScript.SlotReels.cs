@@ -14,7 +14,6 @@ namespace IllligalGamblingDens
         /// </summary>
         public void SetStage(Prop Slot, int type)
         {
-            Vector3 LastPos = Slot.Rotation;
             // Only type 1 is handled. Any other type leaves the prop and both counters unchanged.
             if (type == 1)
             {
