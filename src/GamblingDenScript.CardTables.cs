@@ -640,26 +640,21 @@ namespace IllligalGamblingDens
         /// </summary>
         public int Set_DealerCardPoker(string CardId, int Cardnum)
         {
-            string Name = "num";
             int Value = 0;
             if (CardId.Contains("queen") || CardId.Contains("q_a"))
             {
-                Name = "Queen";
                 Value = 13;
             }
             if (CardId.Contains("king") || CardId.Contains("k_a"))
             {
-                Name = "King";
                 Value = 14;
             }
             if (CardId.Contains("jack") || CardId.Contains("j_a"))
             {
-                Name = "Jack";
                 Value = 12;
             }
             if (CardId.Contains("ace") || CardId.Contains("a_a"))
             {
-                Name = "Ace";
                 Value = 11;
             }
             if (CardId.Contains("02"))
@@ -709,26 +704,21 @@ namespace IllligalGamblingDens
         /// </summary>
         public int Set_8PlayerPokerCards(string CardId, int Cardnum,int PlayerID)
         {
-            string Name = "num";
             int Value = 0;
             if (CardId.Contains("queen") || CardId.Contains("q_a"))
             {
-                Name = "Queen";
                 Value = 13;
             }
             if (CardId.Contains("king") || CardId.Contains("k_a"))
             {
-                Name = "King";
                 Value = 14;
             }
             if (CardId.Contains("jack") || CardId.Contains("j_a"))
             {
-                Name = "Jack";
                 Value = 12;
             }
             if (CardId.Contains("ace") || CardId.Contains("a_a"))
             {
-                Name = "Ace";
                 Value = 11;
             }
             if (CardId.Contains("02"))
